@@ -1,0 +1,50 @@
+using System.Xml.Serialization;
+namespace Bentley.ContentManagementShuttle {
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="Bentley-ContentManagement")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="Bentley-ContentManagement", IsNullable=false)]
+    public class RailwayEdgeFeatureDefinition {
+        
+        private AnnotationGroupReferenceRef[] annotationGroupReferenceRefField;
+        
+        private TaggedFeatureRef[] taggedFeatureSymbologyRefField;
+        
+        private string applicationObjectSettingsProviderNameField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("AnnotationGroupReferenceRef")]
+        public AnnotationGroupReferenceRef[] AnnotationGroupReferenceRef {
+            get {
+                return this.annotationGroupReferenceRefField;
+            }
+            set {
+                this.annotationGroupReferenceRefField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("TaggedFeatureSymbologyRef")]
+        public TaggedFeatureRef[] TaggedFeatureSymbologyRef {
+            get {
+                return this.taggedFeatureSymbologyRefField;
+            }
+            set {
+                this.taggedFeatureSymbologyRefField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ApplicationObjectSettingsProviderName {
+            get {
+                return this.applicationObjectSettingsProviderNameField;
+            }
+            set {
+                this.applicationObjectSettingsProviderNameField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,133 @@
+namespace Bentley.ContentManagementShuttle {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="Bentley-ContentManagement")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="Bentley-ContentManagement", IsNullable=false)]
+    public partial class SegmentEntityFeatureDefinition3d {
+        
+        private AnnotationGroupReferenceRef[] annotationGroupReferenceRefField;
+        
+        private TaggedFeatureRef[] taggedFeatureSymbologyRefField;
+        
+        private string applicationObjectSettingsProviderNameField;
+        
+        private int dFDBuildOrderField;
+        
+        private bool dFDBuildOrderFieldSpecified;
+        
+        private string dFDMaterialNameField;
+        
+        private string segmentCIPMaterialNameField;
+        
+        private string segmentExtMaterialNameField;
+        
+        private string segmentPierMaterialNameField;
+        
+        private string segmentTypicalMaterialNameField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("AnnotationGroupReferenceRef")]
+        public AnnotationGroupReferenceRef[] AnnotationGroupReferenceRef {
+            get {
+                return this.annotationGroupReferenceRefField;
+            }
+            set {
+                this.annotationGroupReferenceRefField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("TaggedFeatureSymbologyRef")]
+        public TaggedFeatureRef[] TaggedFeatureSymbologyRef {
+            get {
+                return this.taggedFeatureSymbologyRefField;
+            }
+            set {
+                this.taggedFeatureSymbologyRefField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ApplicationObjectSettingsProviderName {
+            get {
+                return this.applicationObjectSettingsProviderNameField;
+            }
+            set {
+                this.applicationObjectSettingsProviderNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int DFDBuildOrder {
+            get {
+                return this.dFDBuildOrderField;
+            }
+            set {
+                this.dFDBuildOrderField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DFDBuildOrderSpecified {
+            get {
+                return this.dFDBuildOrderFieldSpecified;
+            }
+            set {
+                this.dFDBuildOrderFieldSpecified = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DFDMaterialName {
+            get {
+                return this.dFDMaterialNameField;
+            }
+            set {
+                this.dFDMaterialNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SegmentCIPMaterialName {
+            get {
+                return this.segmentCIPMaterialNameField;
+            }
+            set {
+                this.segmentCIPMaterialNameField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SegmentExtMaterialName {
+            get {
+                return this.segmentExtMaterialNameField;
+            }
+            set {
+                this.segmentExtMaterialNameField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SegmentPierMaterialName {
+            get {
+                return this.segmentPierMaterialNameField;
+            }
+            set {
+                this.segmentPierMaterialNameField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string SegmentTypicalMaterialName {
+            get {
+                return this.segmentTypicalMaterialNameField;
+            }
+            set {
+                this.segmentTypicalMaterialNameField = value;
+            }
+        }
+    }
+}

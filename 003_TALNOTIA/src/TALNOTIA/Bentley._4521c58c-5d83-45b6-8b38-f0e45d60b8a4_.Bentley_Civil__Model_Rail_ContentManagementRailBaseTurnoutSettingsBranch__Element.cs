@@ -1,0 +1,29 @@
+namespace TALNOTIA {
+    
+    
+    #pragma warning disable 1591
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="Bentley-ContentManagement")]
+    [System.Xml.Serialization.XmlRootAttribute("Bentley_Civil__Model_Rail_ContentManagement..RailBaseTurnoutSettingsBranch__Element" +
+        "", Namespace="Bentley-ContentManagement", IsNullable=false)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.Serializable()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Bentley_Civil__Model_Rail_ContentManagementRailBaseTurnoutSettingsBranch__Element {
+        
+        private Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings[] bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettingsField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("Bentley_Civil__Model_Rail_ContentManagement..ECBaseTurnoutElementObjectSettings")]
+        public Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings[] Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings {
+            get {
+                return this.bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettingsField;
+            }
+            set {
+                this.bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettingsField = value;
+            }
+        }
+    }
+    
+    #pragma warning restore 1591
+}

@@ -1,0 +1,77 @@
+using System.Xml.Serialization;
+
+namespace TALNOTIA
+{
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "Bentley-ContentManagement")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "Bentley-ContentManagement", IsNullable = false)]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class AnnotationGroupReferenceRef
+    {
+
+        private FeatureRef annotationGroupRefField;
+
+        private string relationshipField;
+
+        private string schemaField;
+
+        private string tagField;
+
+        /// <remarks/>
+        public FeatureRef AnnotationGroupRef
+        {
+            get
+            {
+                return this.annotationGroupRefField;
+            }
+            set
+            {
+                this.annotationGroupRefField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string relationship
+        {
+            get
+            {
+                return this.relationshipField;
+            }
+            set
+            {
+                this.relationshipField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string schema
+        {
+            get
+            {
+                return this.schemaField;
+            }
+            set
+            {
+                this.schemaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string tag
+        {
+            get
+            {
+                return this.tagField;
+            }
+            set
+            {
+                this.tagField = value;
+            }
+        }
+    }
+}
