@@ -95,7 +95,7 @@ namespace StylesheetUpgrade
                             if ( strLineOut.StartsWith( "<xsl:stylesheet" ) )
                             {
                                 // Add the xslShowHelp parameter
-                                sw.WriteLine("    <xsl:param name=\"xslShowHelp\" select=\"cif: xslShowHelp\" />");
+                                sw.WriteLine("    <xsl:param name=\"xslShowHelp\" select=\"cif:xslShowHelp\" />");
                             }
 
                         }
