@@ -199,7 +199,7 @@ namespace BriviFen
                     }
                 }
 
-                wsPoints.Column(5).CellsUsed().SetDataType(XLCellValues.Text);
+                wsPoints.Column(5).CellsUsed().SetDataType(XLDataType.Text);
 
                 // write Point Name List sheet
                 int ListID = 1;
