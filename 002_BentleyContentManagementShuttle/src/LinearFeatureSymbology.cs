@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace TALNOTIA
+namespace Bentley.ContentManagementShuttle
 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "Bentley-ContentManagement")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "Bentley-ContentManagement", IsNullable = false)]
@@ -8,7 +8,7 @@ namespace TALNOTIA
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.1")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class SolidFeatureSymbology
+    public class LinearFeatureSymbology
     {
 
         private AnnotationGroupReferenceRef[] annotationGroupReferenceRefField;

@@ -1,126 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
 
-namespace TALNOTIA
+namespace Bentley.ContentManagementShuttle
 {
-    /// <summary>
-    /// The explicit numbers do not follow declaration order, so the names and values are what
-    /// matter, not the order the members are listed in.
-    /// </summary>
-    public enum VolumeOption
-    {
-        Design = 2,
-        Existing = 1,
-        None = 0,
-        Subgrade = 4,
-        Substrata = 3,
-        Cut = 5,
-        Fill = 6,
-        Unsuitable = 7,
-        Unclassified = 8,
-        MDC = 9
-    }
-
-    public enum TMAttributeTypeOption
-    {
-        Not_Set = 0,
-        Determine_By_Feature_Definition = 1,
-        Do_Not_Include = 2,
-        Spot = 3,
-        Spot_And_Break = 4,
-        Break_Line = 5,
-        Void = 6,
-        Break_Void = 7,
-        Drape_Void = 8,
-        Boundary = 9,
-        Drape_Boundary = 10,
-        Contour = 11,
-        Hole = 12,
-        Island = 13,
-        Soft_Break_Line = 14
-    }
-
-    public enum GeometryAspectType
-    {
-        Corridor,
-        Geometric,
-        Linear,
-        LinearTemplate,
-        Profile,
-        SuperElevation,
-        Solid,
-        ReferenceLine,
-        OverLap,
-        WireRuns
-    }
-
-    public enum FeatureType
-    {
-        Definition,
-        Symbology,
-        Electrical
-    }
-
-    public enum AnnotationTagType
-    {
-        PointGeometryAspect_Annotation_Point,
-        PointGeometryAspect_Annotation_Profile_Point,
-        ProfileGeometryAspect_Annotation_Profile,
-        SurfaceGeometryAspect_Annotation_Profile,
-        LinearGeometryAspect_Annotation_Alignment,
-        LinearGeometryAspect_Annotation_LinearEntity3d
-    }
-
-    public enum TagType
-    {
-        TagPoint,
-        TagLinear,
-        TagProfile,
-        TagTrace,
-        TagPond,
-        TagLowPoint,
-        TagSurface,
-        TagDesiredLinear,
-        TagRelaxedLinear,
-        TagUnacceptableLinear,
-        LinearGeometryAspectTag
-    }
-
-    public enum ETType
-    {
-        Default,
-        Corridor,
-        PointControl,
-        TemplateDrop,
-        SingleStationDrop,
-        Transition,
-        KeyStation,
-        EndConditionException,
-        SecondaryAlignment,
-        LeftSide,
-        RightSide,
-        ThreeD,
-        Plan,
-        PlanArc,
-        PlanSpiral,
-        Profile,
-        ProfileIntersection,
-        ProfileCurve,
-        ProfileProjection,
-        CrossSection,
-        Top,
-        Bottom
-    }
-
-    public enum FDType
-    {
-        TopMesh,
-        BottomMesh,
-        MajorContours,
-        MinorContours
-    }
-
     public static class Helper
     {
         public static string CleanFeaturePath(string OriginalFeaturePath)
@@ -194,19 +80,19 @@ namespace TALNOTIA
         }
 
         /// <summary>
-        /// The relationship name is built from enum names. For example, Definition with Linear and
+        /// The relationship name is built from enum names. For example, RoadDefinitions with Linear and
         /// Plan gives "LinearObjectSettings__PlanElementTemplate". Electrical with WireRuns and
         /// Default gives "RelWireRunsObjectSettingsDefaultElementTemplate", with no double
         /// underscore. Symbology gives "...GeometryAspect__...ElementTemplate".
         /// </summary>
-        public static FeatureRef CreateElementTemplateRef(string FeaturePath, FeatureType fType, GeometryAspectType gaType, ETType etType)
+        public static FeatureRef CreateElementTemplateRef(string FeaturePath, ContentType fType, FeatureType gaType, ETType etType)
         {
             FeatureRef RetFeatureRef = new FeatureRef();
-            if (fType == FeatureType.Definition)
+            if (fType == ContentType.RoadDefinitions)
             {
                 RetFeatureRef.relationship = gaType.ToString() + "ObjectSettings__" + etType.ToString() + "ElementTemplate";
             }
-            else if (fType == FeatureType.Electrical)
+            else if (fType == ContentType.Electrical)
             {
                 RetFeatureRef.relationship = "Rel" + gaType.ToString() + "ObjectSettings" + etType.ToString() + "ElementTemplate";
             }
@@ -216,7 +102,7 @@ namespace TALNOTIA
             }
 
             // Top and Bottom add "Holder" after whichever pattern was chosen. For example,
-            // Definition with Solid and Top gives "SolidObjectSettings__TopElementTemplateHolder".
+            // RoadDefinitions with Solid and Top gives "SolidObjectSettings__TopElementTemplateHolder".
             if (etType == ETType.Top || etType == ETType.Bottom)
             {
                 RetFeatureRef.relationship += "Holder";
@@ -224,7 +110,7 @@ namespace TALNOTIA
 
             // Only Electrical references use the overhead-line schema. Definition and Symbology
             // both use the geometry schema.
-            if (fType == FeatureType.Electrical)
+            if (fType == ContentType.Electrical)
             {
                 RetFeatureRef.schema = "Bentley_Civil__Model_OverheadLine_ContentManagement";
             }
@@ -237,13 +123,23 @@ namespace TALNOTIA
             return RetFeatureRef;
         }
 
-        public static FeatureRef CreateFeatureDefinitionRef(string FeaturePath, GeometryAspectType gaType, FDType Type)
+        public static FeatureRef CreateFeatureDefinitionRef(string FeaturePath, FeatureType gaType, RelationshipType Type, SchemaType schemaType)
+        {
+            // For example, Corridor with TopMeshObjectSettings gives
+            // "CorridorObjectSettings__TopMeshObjectSettings".
+            return CreateFeatureDefinitionRef(FeaturePath, gaType.ToString(), Type.ToString(), schemaType);
+        }
+
+        /// <summary>
+        /// The form the Excel reader uses: the settings name and the relationship name come from the
+        /// sheet as text. The schema is named after schemaType, e.g. Geometry gives
+        /// "Bentley_Civil__Model_Geometry_ContentManagement".
+        /// </summary>
+        public static FeatureRef CreateFeatureDefinitionRef(string FeaturePath, string Settings, string Relationship, SchemaType schemaType)
         {
             FeatureRef RetFeatureRef = new FeatureRef();
-            // For example, Corridor with TopMesh gives
-            // "CorridorObjectSettings__TopMeshObjectSettings".
-            RetFeatureRef.relationship = gaType.ToString() + "ObjectSettings__" + Type.ToString() + "ObjectSettings";
-            RetFeatureRef.schema = "Bentley_Civil__Model_Geometry_ContentManagement";
+            RetFeatureRef.relationship = Settings + "ObjectSettings__" + Relationship;
+            RetFeatureRef.schema = "Bentley_Civil__Model_" + schemaType.ToString() + "_ContentManagement";
             RetFeatureRef.featurePath = FeaturePath;
             return RetFeatureRef;
         }
@@ -276,6 +172,79 @@ namespace TALNOTIA
             // out in any order. The array is sorted in place and the same instance is returned.
             Array.Sort(featDefs, new CustomFeatureComparer());
             return featDefs;
+        }
+
+        /// <summary>
+        /// The content-management schema version that these classes are generated from.
+        /// </summary>
+        public static string SchemaVersion = "10.9.0.20";
+
+        /// <summary>
+        /// Tells feature definitions from feature symbologies by the Item the content holds.
+        /// </summary>
+        public static ContentType GetContentType(ContentManagement Content)
+        {
+            if (Content.Item is FeatureDefinitions)
+                return ContentType.RoadDefinitions;
+            else if (Content.Item is FeatureSymbologies)
+                return ContentType.RoadSymbologies;
+            return ContentType.None;
+        }
+
+        /// <summary>
+        /// Rebuilds a tagged symbology reference from text kept in a sheet: the reference id (e.g.
+        /// ">~Lin") is put back after the path, and the tag and relationship are taken as given.
+        /// </summary>
+        public static TaggedFeatureRef CreateTaggedFeatureSymbologyRefNew(string FeaturePath, string Tag, string RefId, string Relationship)
+        {
+            TaggedFeatureRef RetTaggedFeatureRef = new TaggedFeatureRef();
+            RetTaggedFeatureRef.relationship = Relationship;
+            RetTaggedFeatureRef.schema = "Bentley_Civil__Model_ContentManagement";
+            RetTaggedFeatureRef.tag = Tag;
+            RetTaggedFeatureRef.featurePath = FeaturePath + RefId;
+            return RetTaggedFeatureRef;
+        }
+
+        /// <summary>
+        /// A mesh filter symbology reference. For example, "Replaced" gives
+        /// "MeshObjectSettings__ReplacedFeatureSymbology".
+        /// </summary>
+        public static FeatureRef CreateFeatureSymbologyRef(string FeaturePath, string Relationship)
+        {
+            FeatureRef RetFeatureRef = new FeatureRef();
+            RetFeatureRef.relationship = "MeshObjectSettings__" + Relationship + "FeatureSymbology";
+            RetFeatureRef.schema = "Bentley_Civil__Model_Geometry_ContentManagement";
+            RetFeatureRef.featurePath = FeaturePath;
+            return RetFeatureRef;
+        }
+
+        /// <summary>
+        /// Serializes like Serialize, with every decimal value of the content written without
+        /// trailing zeros (1.500 is written as 1.5).
+        /// </summary>
+        public static void SerializeWithDecimalFormatting(this XmlSerializer Serializer, TextWriter Writer, object Content)
+        {
+            TrimDecimals(Content);
+            Serializer.Serialize(Writer, Content);
+        }
+
+        private static void TrimDecimals(object Content)
+        {
+            if (Content is Array)
+            {
+                foreach (object ContentItem in (Array)Content)
+                    TrimDecimals(ContentItem);
+            }
+            else if (Content != null && Content.GetType().Assembly == typeof(Helper).Assembly)
+            {
+                foreach (PropertyInfo Property in Content.GetType().GetProperties())
+                {
+                    if (Property.PropertyType == typeof(decimal))
+                        Property.SetValue(Content, (decimal)Property.GetValue(Content, null) / 1.000000000000000000000000000000000m, null);
+                    else
+                        TrimDecimals(Property.GetValue(Content, null));
+                }
+            }
         }
     }
 

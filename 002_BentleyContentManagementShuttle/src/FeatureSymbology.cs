@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace TALNOTIA
+namespace Bentley.ContentManagementShuttle
 {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "Bentley-ContentManagement")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace = "Bentley-ContentManagement", IsNullable = false)]
