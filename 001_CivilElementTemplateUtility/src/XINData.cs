@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Xml.Serialization;
+using DgrnElementTemplatesCollection = Civil_ElementTemplate_Utility;
 
 namespace Civil_ElementTemplate_Utility
 {
