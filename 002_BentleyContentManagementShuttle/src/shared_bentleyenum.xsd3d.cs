@@ -130,6 +130,12 @@ namespace Bentley.ContentManagementShuttle {
         ParkingLot,
         
         PropertyBoundary,
+        
+        Point,
+        
+        Surface,
+        
+        SurfaceTemplate,
     }
     
     public enum RelationshipType {

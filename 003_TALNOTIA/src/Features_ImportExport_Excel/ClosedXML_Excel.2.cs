@@ -470,7 +470,7 @@ namespace Features_ImportExport_Excel
                                     SaveBaseDefinition(row, FDef);
 
                                     row.Cell(6).Value = linearTemplate.LinearTemplateObjectSettings_EnableClipping;
-                                    row.Cell(7).Value = linearTemplate.LinearTemplateObjectSettings_EnableClipping;
+                                    row.Cell(7).Value = linearTemplate.LinearTemplateObjectSettings_EnablePerpendicularTemplateDrops;
                                     row.Cell(8).Value = linearTemplate.LinearTemplateObjectSettings_ExternalControlPoints;
                                     row.Cell(9).Value = linearTemplate.LinearTemplateObjectSettings_TopMeshDisplay;
 

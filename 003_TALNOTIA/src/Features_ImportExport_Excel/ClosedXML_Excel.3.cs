@@ -30,6 +30,7 @@ namespace Features_ImportExport_Excel
                     || propCurr.Name.Contains("SchemaConduitObjectSettings")
                     || propCurr.Name == "FeatureDefinitionRef"
                     || propCurr.Name == "ElementTemplateRef"
+                    || propCurr.Name == "AnnotationGroupReferenceRef"
                     || propCurr.Name.StartsWith("Bentley_Civil__Model_")
                     )
                     continue;

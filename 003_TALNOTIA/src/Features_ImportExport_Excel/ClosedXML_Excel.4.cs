@@ -154,9 +154,9 @@ namespace Features_ImportExport_Excel
                         {
                             wsconduit = workbook.Worksheet("Conduit");
                         }
-                        if (workbook.Worksheets.Contains("Drainage Area"))
+                        if (workbook.Worksheets.Contains("DrainageArea"))
                         {
-                            wsdrainagearea = workbook.Worksheet("Drainage Area");
+                            wsdrainagearea = workbook.Worksheet("DrainageArea");
                         }
                         // Populate other worksheets.
                         foreach (IXLWorksheet worksheet in workbook.Worksheets)
@@ -295,12 +295,12 @@ namespace Features_ImportExport_Excel
                                     string filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.CorridorAlignmentTag));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagProfile));
                                     }
                                     // Assigned even when empty, so the property is an empty array
                                     // rather than null.
@@ -345,7 +345,7 @@ namespace Features_ImportExport_Excel
                                         // A single-slot array is created only when column 6 has a
                                         // path; otherwise the property stays null.
                                         sfd.TaggedFeatureSymbologyRef = new TaggedFeatureRef[1];
-                                        sfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag);
+                                        sfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear);
                                     }
                                     // Specified is set before the value, but both are written for
                                     // every row, so a blank cell produces whatever default the
@@ -359,13 +359,13 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Alignment.Superelevation SettingsStation Points ET
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.SuperElevation, ETType.SettingsStationPoints));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.SuperElevation, ETType.LeftSide));
                                     }
                                     filepath = ReadPathValue(row.Cell(9));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Alignment.Superelevation SettingsStation Points (Elevation) 
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.SuperElevation, ETType.SettingsStationPointsElevation));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.SuperElevation, ETType.RightSide));
                                     }
                                     // Always assigned, so no templates gives an empty array.
                                     sfd.ElementTemplateRef = elementTemplateRef.ToArray();
@@ -434,7 +434,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         // Column 15 defines the top mesh surface.
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.defines, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.TopMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_BottomMeshDisplaySpecified = true;
                                     cfd.CorridorObjectSettings_BottomMeshDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(16).Value)));
@@ -443,7 +443,7 @@ namespace Features_ImportExport_Excel
                                     {
                                         // Column 17 marks the surface used to define the main
                                         // surface.
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.isUsedToDefineMainSurfaceOf, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.BottomMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_ComponentsDisplaySpecified = true;
                                     cfd.CorridorObjectSettings_ComponentsDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(18).Value)));
@@ -459,7 +459,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         // Column 23 is the major contour feature definition.
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.schemaRefersFeatureDefinitionInSchema, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.MajorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_MinorContourDisplaySpecified = true;
                                     cfd.CorridorObjectSettings_MinorContourDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(24).Value)));
@@ -469,7 +469,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         // Column 26 is the minor contour feature definition.
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.createsInSchemaContent, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.MinorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_TransverseDisplaySpecified = true;
                                     cfd.CorridorObjectSettings_TransverseDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(27).Value)));
@@ -477,7 +477,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Linear Templates.PROPERTIES
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesModelPropertiesTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.Corridor));
                                     }
                                     cfd.CorridorObjectSettings_CorridorHandleLengthFactorSpecified = true;
                                     cfd.CorridorObjectSettings_CorridorHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(29).Value)));
@@ -487,7 +487,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Linear Templates.PLACEMENT
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesPlacementTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.TemplateDrop));
                                     }
                                     cfd.CorridorObjectSettings_TemplateDropHandleLengthFactorSpecified = true;
                                     cfd.CorridorObjectSettings_TemplateDropHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(32).Value)));
@@ -495,7 +495,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Linear Templates.PROPERTIES.Include Null-Point Linear Features in Reports
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesModelPropertiesTargetIncludeNullPoint));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.SingleStationDrop));
                                     }
                                     cfd.CorridorObjectSettings_SingleStationDropHandleLengthFactorSpecified = true;
                                     cfd.CorridorObjectSettings_SingleStationDropHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(34).Value)));
@@ -503,7 +503,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Linear Templates.PLACEMENT.Include Null Point Linear Features
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesPlacementTargetIncludeNullPoints));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.Transition));
                                     }
                                     cfd.CorridorObjectSettings_TransitionHandleLengthFactorSpecified = true;
                                     cfd.CorridorObjectSettings_TransitionHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(36).Value)));
@@ -512,25 +512,25 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Feature Settings.Components (Default Feature Style)
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesModelTargetComponents));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.PointControl));
                                     }
                                     filepath = ReadPathValue(row.Cell(39));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Feature Settings.Linear Feature Designation (Default Feature Style)
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesModelTargetLinearFeatureDesignation));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.KeyStation));
                                     }
                                     filepath = ReadPathValue(row.Cell(40));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Top/Bottom Mesh
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesMeshTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.EndConditionException));
                                     }
                                     filepath = ReadPathValue(row.Cell(41));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Corridor.Model.Region.Linear Templates.PROPERTIES.Minor Contours
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.Corridor, ETType.CorridorTemplatesModelPropertiesTargetMinorContours));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.Corridor, ETType.SecondaryAlignment));
                                     }
 
                                     // Both arrays are assigned even when empty.
@@ -587,7 +587,7 @@ namespace Features_ImportExport_Excel
                                     string filepath = (string)((TryToParseCellValue<string>(row.Cell(10).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.defines, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.TopMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     lfd.LinearTemplateObjectSettings_BottomMeshDisplaySpecified = true;
                                     lfd.LinearTemplateObjectSettings_BottomMeshDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(11).Value)));
@@ -595,7 +595,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         // Column 12 uses the main-linear-template relationship.
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.isUsedToDefineMainLinearTemplateOf, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.BottomMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     lfd.LinearTemplateObjectSettings_ComponentsDisplaySpecified = true;
                                     lfd.LinearTemplateObjectSettings_ComponentsDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(13).Value)));
@@ -610,7 +610,7 @@ namespace Features_ImportExport_Excel
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(18).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.schemaRefersFeatureDefinitionInSchema, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.MajorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     lfd.LinearTemplateObjectSettings_MinorContoursDisplaySpecified = true;
                                     lfd.LinearTemplateObjectSettings_MinorContoursDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(19).Value)));
@@ -619,7 +619,7 @@ namespace Features_ImportExport_Excel
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(21).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.createsInSchemaContent, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.MinorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     lfd.LinearTemplateObjectSettings_TransverseDisplaySpecified = true;
                                     lfd.LinearTemplateObjectSettings_TransverseDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(22).Value)));
@@ -628,7 +628,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Linear Template.PROPERTIES
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.LinearTemplate, ETType.SubtypeTemplatesModelPropertiesTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.LinearTemplate, ETType.Corridor));
                                     }
                                     lfd.LinearTemplateObjectSettings_CorridorHandleLengthFactorSpecified = true;
                                     lfd.LinearTemplateObjectSettings_CorridorHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(24).Value)));
@@ -638,7 +638,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Linear Template.PLACEMENT
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.LinearTemplate, ETType.SubtypeTemplatesPlacementTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.LinearTemplate, ETType.TemplateDrop));
                                     }
                                     lfd.LinearTemplateObjectSettings_TemplateDropHandleLengthFactorSpecified = true;
                                     lfd.LinearTemplateObjectSettings_TemplateDropHandleLengthFactor = (decimal)((TryToParseCellValue<decimal>(row.Cell(27).Value)));
@@ -646,7 +646,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         //Linear Template.Top Mesh and Bottom Mesh
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Et, FeatureType.LinearTemplate, ETType.SubtypeTemplatesMeshTarget));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadDefinitions, FeatureType.LinearTemplate, ETType.PointControl));
                                     }
 
                                     lfd.FeatureDefinitionRef = featureDefinitionRef.ToArray();
@@ -691,14 +691,14 @@ namespace Features_ImportExport_Excel
                                     string filepath = (string)((TryToParseCellValue<string>(row.Cell(8).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.defines, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.SurfaceTemplate, RelationshipType.TopMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     sfd.SurfaceTemplateObjectSettings_BottomMeshDisplaySpecified = true;
                                     sfd.SurfaceTemplateObjectSettings_BottomMeshDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(9).Value)));
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(10).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.isUsedToDefineMainSurfaceOf, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.SurfaceTemplate, RelationshipType.BottomMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     sfd.SurfaceTemplateObjectSettings_ComponentsDisplaySpecified = true;
                                     sfd.SurfaceTemplateObjectSettings_ComponentsDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(11).Value)));
@@ -707,22 +707,19 @@ namespace Features_ImportExport_Excel
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(13).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.schemaRefersFeatureDefinitionInSchema, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.SurfaceTemplate, RelationshipType.MajorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     sfd.SurfaceTemplateObjectSettings_MajorContourIntervalSpecified = true;
-                                    // The contour interval is read as an integer and then widened
-                                    // to decimal, unlike the decimal reads on other sheets.
-                                    sfd.SurfaceTemplateObjectSettings_MajorContourInterval = (decimal)((TryToParseCellValue<Int32>(row.Cell(14).Value)));
+                                    sfd.SurfaceTemplateObjectSettings_MajorContourInterval = (decimal)((TryToParseCellValue<decimal>(row.Cell(14).Value)));
                                     sfd.SurfaceTemplateObjectSettings_MinorContourDisplaySpecified = true;
                                     sfd.SurfaceTemplateObjectSettings_MinorContourDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(15).Value)));
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(16).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Surface, RelationshipType.createsInSchemaContent, SchemaType.Content));
+                                        featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.SurfaceTemplate, RelationshipType.MinorContoursObjectSettings, SchemaType.Geometry));
                                     }
                                     sfd.SurfaceTemplateObjectSettings_MinorContourIntervalSpecified = true;
-                                    // Minor interval also read as an integer.
-                                    sfd.SurfaceTemplateObjectSettings_MinorContourInterval = (decimal)((TryToParseCellValue<Int32>(row.Cell(17).Value)));
+                                    sfd.SurfaceTemplateObjectSettings_MinorContourInterval = (decimal)((TryToParseCellValue<decimal>(row.Cell(17).Value)));
                                     sfd.FeatureDefinitionRef = featureDefinitionRef.ToArray();
 
                                     // Add surface subtype subtype to feature definition. Add feature definition to list.
@@ -762,7 +759,7 @@ namespace Features_ImportExport_Excel
                                         // The terrain symbology is optional; the property stays
                                         // null when column 6 is blank.
                                         tfd.TaggedFeatureSymbologyRef = new TaggedFeatureRef[1];
-                                        tfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(surfacefilepath, TagType.TaggedSurfaceBTerrain);
+                                        tfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(surfacefilepath, TagType.TagSurface);
                                     }
 
                                     tfd.TerrainObjectSettingsVolumeOptionSpecified = true;
@@ -805,7 +802,7 @@ namespace Features_ImportExport_Excel
                                     string surfacefilepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(surfacefilepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(surfacefilepath, TagType.TaggedSurfaceBTerrain));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(surfacefilepath, TagType.TagSurface));
                                     }
                                     mfd.TaggedFeatureSymbologyRef = TaggedFeatureSymbologyRef.ToArray();
 
@@ -888,12 +885,12 @@ namespace Features_ImportExport_Excel
                                     string filepath = ReadPathValue(row.Cell(11));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.Survey));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagPoint));
                                     }
                                     filepath = ReadPathValue(row.Cell(10));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear));
                                     }
                                     sfd.TaggedFeatureSymbologyRef = TaggedFeatureSymbologyRef.ToArray();
 
@@ -934,17 +931,17 @@ namespace Features_ImportExport_Excel
                                     string filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TraceSlopeHeadwaterLocationMarker));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagTrace));
                                     }
                                     filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TraceSlopeEndLocationMarker));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagPond));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TraceSlopeCatchFeature));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLowPoint));
                                     }
                                     tfd.TaggedFeatureSymbologyRef = TaggedFeatureSymbologyRef.ToArray();
 
@@ -990,32 +987,32 @@ namespace Features_ImportExport_Excel
                                     string filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TaggedSurfaceBTerrain));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagSurface));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear));
                                     }
                                     filepath = ReadPathValue(row.Cell(9));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TaggedInitializationSurface));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLowRisk));
                                     }
                                     filepath = ReadPathValue(row.Cell(10));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TaggedSurfaceBPrincipalWaterway));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagAcceptableRisk));
                                     }
                                     filepath = ReadPathValue(row.Cell(11));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TaggedSuperElevationFlattenedAlignment));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagHighRisk));
                                     }
                                     filepath = ReadPathValue(row.Cell(12));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TaggedStitchedBottomSurface));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagUnacceptableRisk));
                                     }
                                     afd.TaggedFeatureSymbologyRef = TaggedFeatureSymbologyRef.ToArray();
 
@@ -1057,7 +1054,7 @@ namespace Features_ImportExport_Excel
                                         // The reference is created first and its group is attached
                                         // on the next line; both happen only when column 6 is not
                                         // blank.
-                                        cfd.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.LevelSheet);
+                                        cfd.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.CantObjectSettings_AnnotationGroup_Plan);
                                         cfd.AnnotationGroupReferenceRef[0].AnnotationGroupRef = Helper.CreateAnnotationGroupRef(lastfilepath);
                                     }
                                     // Create Symbologies.
@@ -1065,7 +1062,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
                                         cfd.TaggedFeatureSymbologyRef = new TaggedFeatureRef[1];
-                                        cfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag);
+                                        cfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear);
                                     }
 
                                     // Add cant subtype to feature definition. Add feature definition to list.
@@ -1104,17 +1101,17 @@ namespace Features_ImportExport_Excel
                                     string filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.Point));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagDesiredLinear));
                                     }
                                     filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.Corridor));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagRelaxedLinear));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.Line));
+                                        TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagUnacceptableLinear));
                                     }
                                     sfd.TaggedFeatureSymbologyRef = TaggedFeatureSymbologyRef.ToArray();
 
@@ -1289,40 +1286,40 @@ namespace Features_ImportExport_Excel
                         // Read remainder worksheets.
 
                         // Civil Builder
-                        fdlist.AddRange(ReadTypeContent<PadFeatureDefinition>(workbook, SchemaType.CivilBuilder));
+                        fdlist.AddRange(ReadTypeContent<PadFeatureDefinition>(workbook, SchemaType.SiteSchema));
                         // The remaining types are read by ReadTypeContent, which finds their
                         // sheets itself; their results are appended after the sheets handled
                         // above, so output order follows this call order.
-                        fdlist.AddRange(ReadTypeContent<DrivewayFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<SidewalkFeatureDefinition>(workbook, SchemaType.CivilBuilder));
+                        fdlist.AddRange(ReadTypeContent<DrivewayFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<SidewalkFeatureDefinition>(workbook, SchemaType.SiteSchema));
 
                         // Civil Parcel
-                        fdlist.AddRange(ReadTypeContent<ParkingRowFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<ParkingLotAreaFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<ParcelingAreaFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<PropertyBoundaryFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<BuildingFootprintFeatureDefinition>(workbook, SchemaType.CivilBuilder));
-                        fdlist.AddRange(ReadTypeContent<GradingConstraintAreaFeatureDefinition>(workbook, SchemaType.CivilBuilder));
+                        fdlist.AddRange(ReadTypeContent<ParkingRowFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<ParkingLotAreaFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<ParcelingAreaFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<PropertyBoundaryFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<BuildingFootprintFeatureDefinition>(workbook, SchemaType.SiteSchema));
+                        fdlist.AddRange(ReadTypeContent<GradingConstraintAreaFeatureDefinition>(workbook, SchemaType.SiteSchema));
 
                         // Feature Definitions
                         // Bridge content product
-                        fdlist.AddRange(ReadTypeContent<AbutmentWingWallEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<AppurtenanceEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<BarrierEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<BeamEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<BearingEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<ConcreteDiaphragmEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<CrossFrameEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<DeckEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<ExcavationEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<ExtrasEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<FieldSpliceEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<PierEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<SegmentEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<ShearConnectorEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<StiffenerEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<SupportLineEntityFeatureDefinition3d>(workbook, SchemaType.Content));
-                        fdlist.AddRange(ReadTypeContent<TendonEntityFeatureDefinition3d>(workbook, SchemaType.Content));
+                        fdlist.AddRange(ReadTypeContent<AbutmentWingWallEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<AppurtenanceEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<BarrierEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<BeamEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<BearingEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<ConcreteDiaphragmEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<CrossFrameEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<DeckEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<ExcavationEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<ExtrasEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<FieldSpliceEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<PierEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<SegmentEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<ShearConnectorEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<StiffenerEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<SupportLineEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
+                        fdlist.AddRange(ReadTypeContent<TendonEntityFeatureDefinition3d>(workbook, SchemaType.Geometry));
 
                         // Turnouts
                         if (wsturnout.Count > 0)
@@ -1401,7 +1398,7 @@ namespace Features_ImportExport_Excel
                                         if (!String.IsNullOrEmpty(lastfilepath))
                                         {
                                             tfd.AnnotationGroupReferenceRef = new AnnotationGroupReferenceRef[1];
-                                            tfd.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.Turnout);
+                                            tfd.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.TurnoutObjectSettings_AnnotationGroup_Plan);
                                             tfd.AnnotationGroupReferenceRef[0].AnnotationGroupRef = Helper.CreateAnnotationGroupRef(lastfilepath);
                                         }
                                         tfd.ECBaseTurnout_Name = row.Cell(7).Value.ToString();
@@ -1411,7 +1408,7 @@ namespace Features_ImportExport_Excel
                                         if (!String.IsNullOrEmpty(filepath))
                                         {
                                             tfd.TaggedFeatureSymbologyRef = new TaggedFeatureRef[1];
-                                            tfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag);
+                                            tfd.TaggedFeatureSymbologyRef[0] = Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear);
                                         }
                                         tfd.ECBaseTurnout_LengthAlong = row.Cell(11).Value.ToString();
                                         // The misspelt property name "Mininum" comes from the
@@ -1592,12 +1589,12 @@ namespace Features_ImportExport_Excel
                                         {
                                             // Column 9 is the hubs symbology and column 10 the
                                             // alignment line.
-                                            TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.Hubs));
+                                            TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagPoint));
                                         }
                                         filepath = ReadPathValue(row.Cell(10));
                                         if (!String.IsNullOrEmpty(filepath))
                                         {
-                                            TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.AlignmentLineTag));
+                                            TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagLinear));
                                         }
                                         // Unlike turnouts, the array is set only when at least one
                                         // tag exists.
@@ -1769,14 +1766,14 @@ namespace Features_ImportExport_Excel
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(4).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
-                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.NameTag);
+                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.PointGeometryAspect_Annotation_Point);
                                         lastref.AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                         title1.Add(lastref);
                                     }
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(5).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
-                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.ValueTag);
+                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.PointGeometryAspect_Annotation_Profile_Point);
                                         lastref.AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                         title1.Add(lastref);
                                     }
@@ -1788,22 +1785,22 @@ namespace Features_ImportExport_Excel
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultFeatureStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Point, ETType.Default));
                                     }
                                     filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultStyleForPointsInCorridorAlignment));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Point, ETType.Plan));
                                     }
                                     filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointSuperelevationCriticalPointCenterlineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Point, ETType.Profile));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultStyleForTerrainPoints));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Point, ETType.ThreeD));
                                     }
                                     pfs.ElementTemplateRef = elementTemplateRef.ToArray();
 
@@ -1837,14 +1834,14 @@ namespace Features_ImportExport_Excel
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(4).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
-                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.StartTag);
+                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.LinearGeometryAspect_Annotation_Alignment);
                                         lastref.AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                         title1.Add(lastref);
                                     }
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(5).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
-                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.EndTag);
+                                        lastref = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.LinearGeometryAspect_Annotation_LinearEntity3d);
                                         lastref.AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                         title1.Add(lastref);
                                     }
@@ -1857,37 +1854,37 @@ namespace Features_ImportExport_Excel
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultFeatureStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.Default));
                                     }
                                     filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultStyleForPointsInCorridorAlignment));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.Plan));
                                     }
                                     filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Alignment, ETType.AlignmentPointStartTerminalLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.PlanArc));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Alignment, ETType.AlignmentPointEndTerminalLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.PlanSpiral));
                                     }
                                     filepath = ReadPathValue(row.Cell(9));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultStyleForTerrainPoints));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.ThreeD));
                                     }
                                     filepath = ReadPathValue(row.Cell(10));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.SurfaceDefaultBoundaryVisible));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.CrossSection));
                                     }
                                     filepath = ReadPathValue(row.Cell(11));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Alignment, ETType.ProfilePointConnectionLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Linear, ETType.ProfileIntersection));
                                     }
                                     lfs.ElementTemplateRef = elementTemplateRef.ToArray();
 
@@ -1919,7 +1916,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filename))
                                     {
                                         pfs.AnnotationGroupReferenceRef = new AnnotationGroupReferenceRef[1];
-                                        pfs.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.OffsetHComp);
+                                        pfs.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.ProfileGeometryAspect_Annotation_Profile);
                                         pfs.AnnotationGroupReferenceRef[0].AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                     }
 
@@ -1927,29 +1924,29 @@ namespace Features_ImportExport_Excel
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultFeatureStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Profile, ETType.Default));
                                     }
                                     // Profile element templates skip column 4, which holds the
                                     // annotation.
                                     filepath = ReadPathValue(row.Cell(5));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointSuperelevationCriticalPointCenterlineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Profile, ETType.Profile));
                                     }
                                     filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Profile, ETType.ProfilePointBeginTerminalLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Profile, ETType.ProfileCurve));
                                     }
                                     filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Profile, ETType.ProfilePointEndTerminalLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Profile, ETType.ProfileProjection));
                                     }
                                     filepath = ReadPathValue(row.Cell(8));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Profile, ETType.ProfilePointConnectionLineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Profile, ETType.ProfileIntersection));
                                     }
                                     pfs.ElementTemplateRef = elementTemplateRef.ToArray();
 
@@ -1982,17 +1979,17 @@ namespace Features_ImportExport_Excel
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultFeatureStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Surface, ETType.Default));
                                     }
                                     filepath = ReadPathValue(row.Cell(4));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointSuperelevationCriticalPointCenterlineStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Surface, ETType.Profile));
                                     }
                                     filepath = ReadPathValue(row.Cell(5));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultStyleForTerrainPoints));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Surface, ETType.ThreeD));
                                     }
                                     sfs.ElementTemplateRef = elementTemplateRef.ToArray();
                                     // Create Annotation Tag Refs.
@@ -2000,7 +1997,7 @@ namespace Features_ImportExport_Excel
                                     if (!String.IsNullOrEmpty(filename))
                                     {
                                         sfs.AnnotationGroupReferenceRef = new AnnotationGroupReferenceRef[1];
-                                        sfs.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.ScaleFactor);
+                                        sfs.AnnotationGroupReferenceRef[0] = Helper.CreateAnnotationGroupReferenceRef(AnnotationTagType.SurfaceGeometryAspect_Annotation_Profile);
                                         sfs.AnnotationGroupReferenceRef[0].AnnotationGroupRef = Helper.CreateAnnotationGroupRef(filename);
                                     }
 
@@ -2033,17 +2030,17 @@ namespace Features_ImportExport_Excel
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.CogoPoint, ETType.PointDefaultFeatureStyle));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Solid, ETType.Default));
                                     }
                                     filepath = ReadPathValue(row.Cell(4));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Solid, ETType.SolidDefaultFacesGridOpaque));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Solid, ETType.Top));
                                     }
                                     filepath = ReadPathValue(row.Cell(5));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.Ft, FeatureType.Solid, ETType.SolidDefaultOccludedEdges));
+                                        elementTemplateRef.Add(Helper.CreateElementTemplateRef(filepath, ContentType.RoadSymbologies, FeatureType.Solid, ETType.Bottom));
                                     }
                                     sfs.ElementTemplateRef = elementTemplateRef.ToArray();
 

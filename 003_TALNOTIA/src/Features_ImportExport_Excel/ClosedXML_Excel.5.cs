@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Bentley.ContentManagementShuttle;
-using Bentley.ContentManagementShuttle.WorkSpace;
 using System.Xml.Serialization;
-using Bentley.ContentManagementShuttle.ExportUtils;
-using ContentManagementShuttle;
 using System.Linq;
 using System.Reflection;
 
@@ -79,7 +76,7 @@ namespace Features_ImportExport_Excel
         /// Builds one FeatureDefinition per used data row of the sheet for T. Returns an empty list
         /// when no sheet is found.
         /// </summary>
-        private static List<FeatureDefinition> ReadTypeContent<T>(XLWorkbook wb, SchemaType schemaType = SchemaType.Generic) where T : new()
+        private static List<FeatureDefinition> ReadTypeContent<T>(XLWorkbook wb, SchemaType schemaType = SchemaType.Geometry) where T : new()
         {
             List<FeatureDefinition> retFeatureDefinitions = new List<FeatureDefinition>();
 
@@ -205,7 +202,7 @@ namespace Features_ImportExport_Excel
                 }
                 catch
                 {
-                    return VolumeOption.Generic;
+                    return VolumeOption.None;
                 }
             }
 

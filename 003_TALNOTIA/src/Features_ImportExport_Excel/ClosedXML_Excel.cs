@@ -1,4 +1,3 @@
-using ContentManagementShuttle;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -6,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Bentley.FeatureStyleShuttle.Features;
 using ClosedXML.Excel;
 
 namespace Features_ImportExport_Excel {

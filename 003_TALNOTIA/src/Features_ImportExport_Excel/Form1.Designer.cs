@@ -204,6 +204,6 @@ namespace Features_ImportExport_Excel
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label lblSchemaVersion;
         private Bentley.ContentManagementShuttle.ContentManagement m_ActiveContent = null;
-        private Bentley.ContentManagementShuttle.ContentType m_ActiveContentType = Bentley.ContentManagementShuttle.ContentType.Unknown;
+        private Bentley.ContentManagementShuttle.ContentType m_ActiveContentType = Bentley.ContentManagementShuttle.ContentType.None;
         }
     }

@@ -70,7 +70,7 @@ namespace Features_ImportExport_Excel
                             // FeaturesAME both hold FeatureDefinitions, and the two symbology
                             // types both hold FeatureSymbologies.
                             m_ActiveContentType = Helper.GetContentType(m_ActiveContent);
-                            if ( m_ActiveContentType == ContentType.Features || m_ActiveContentType == ContentType.FeaturesAME )
+                            if ( m_ActiveContentType == ContentType.RoadDefinitions || m_ActiveContentType == ContentType.BridgeDefinitions )
                                 {
                                 int ValidFeatures = 0;
                                 int InValidFeatures = 0;
@@ -93,7 +93,7 @@ namespace Features_ImportExport_Excel
                                     }
                                 ((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition = Helper.SortFeatures(((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition);
                                 }
-                        else if ( m_ActiveContentType == ContentType.FeatureSymbology || m_ActiveContentType == ContentType.FeatureSymbologyAME )
+                        else if ( m_ActiveContentType == ContentType.RoadSymbologies || m_ActiveContentType == ContentType.BridgeSymbologies )
                                 {
                                 txtStatus.Text += ((Bentley.ContentManagementShuttle.FeatureSymbologies)(m_ActiveContent.Item)).FeatureSymbology.Length.ToString() + " Feature Symbologies read from the Feature XML File" + "\r\n";
                                 }
@@ -152,14 +152,14 @@ namespace Features_ImportExport_Excel
                     if ( m_ActiveContent != null )
                         {
                         m_ActiveContentType = Helper.GetContentType(m_ActiveContent);
-                        if ( m_ActiveContentType == ContentType.Features || m_ActiveContentType == ContentType.FeaturesAME )
+                        if ( m_ActiveContentType == ContentType.RoadDefinitions || m_ActiveContentType == ContentType.BridgeDefinitions )
                             {
                             // Status is written through Program.MainForm rather than this form,
                             // which is why txtStatus is declared public below.
                             Program.MainForm.txtStatus.Text += ((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition.Length.ToString() + " Feature Definitions read from the Feature Excel File" + "\r\n";
                             ((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition = Helper.SortFeatures(((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition);
                             }
-                    else if ( m_ActiveContentType == ContentType.FeatureSymbology || m_ActiveContentType == ContentType.FeatureSymbologyAME )
+                    else if ( m_ActiveContentType == ContentType.RoadSymbologies || m_ActiveContentType == ContentType.BridgeSymbologies )
                             {
                             Program.MainForm.txtStatus.Text += ((Bentley.ContentManagementShuttle.FeatureSymbologies)(m_ActiveContent.Item)).FeatureSymbology.Length.ToString() + " Feature Symbologies read from the Feature Excel File" + "\r\n";
                             }
@@ -243,7 +243,7 @@ namespace Features_ImportExport_Excel
                 MessageBox.Show("No Features or Symbologies loaded to export", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
                 }
-            if ( m_ActiveContentType == ContentType.Unknown )
+            if ( m_ActiveContentType == ContentType.None )
                 {
                 MessageBox.Show("The Type of the Feature data cannot be determined, please select a valid Feature XML File", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -298,7 +298,7 @@ namespace Features_ImportExport_Excel
                 MessageBox.Show("No Features or Symbologies loaded to export", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
                 }
-            if ( m_ActiveContentType == ContentType.Unknown )
+            if ( m_ActiveContentType == ContentType.None )
                 {
                 MessageBox.Show("The Type of the Feature data cannot be determined, please select a valid Feature Excel File", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -333,12 +333,12 @@ namespace Features_ImportExport_Excel
                     int iContentCount = 0;
                     // The count is taken after a successful write. An unknown type would write the
                     // file but add no status line, though the check above already rejects Unknown.
-                    if (m_ActiveContentType == ContentType.Features || m_ActiveContentType == ContentType.FeaturesAME)
+                    if (m_ActiveContentType == ContentType.RoadDefinitions || m_ActiveContentType == ContentType.BridgeDefinitions)
                         {
                         iContentCount = ((Bentley.ContentManagementShuttle.FeatureDefinitions)(m_ActiveContent.Item)).FeatureDefinition.Length;
                         txtStatus.Text += iContentCount.ToString() + " Feature Definitions written to the Feature XML File" + "\r\n";
                         }
-                    else if (m_ActiveContentType == ContentType.FeatureSymbology || m_ActiveContentType == ContentType.FeatureSymbologyAME)
+                    else if (m_ActiveContentType == ContentType.RoadSymbologies || m_ActiveContentType == ContentType.BridgeSymbologies)
                         {
                         iContentCount = ((Bentley.ContentManagementShuttle.FeatureSymbologies)(m_ActiveContent.Item)).FeatureSymbology.Length;
                         txtStatus.Text += iContentCount.ToString() + " Feature Symbologies written to the Feature XML File" + "\r\n";

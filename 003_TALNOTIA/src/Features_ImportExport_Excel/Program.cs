@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using Bentley.ContentManagementShuttle;
-using Bentley.ContentManagementShuttle.WorkSpace;
 
 namespace Features_ImportExport_Excel
 {
