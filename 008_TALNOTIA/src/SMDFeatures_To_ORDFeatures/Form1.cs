@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Bentley.ContentManagementShuttle;
+using DataOption = Civil_ElementTemplate_Utility.DataOption;
 
 namespace SMDFeatures_To_ORDFeatures
 {

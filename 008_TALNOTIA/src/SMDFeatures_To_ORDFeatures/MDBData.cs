@@ -5,6 +5,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using Bentley.ContentManagementShuttle;
+using DataOption = Civil_ElementTemplate_Utility.DataOption;
 using System.Windows.Forms;
 
 namespace SMDFeatures_To_ORDFeatures
@@ -200,9 +201,9 @@ namespace SMDFeatures_To_ORDFeatures
                                 List<TaggedFeatureRef> taggedSymbologies = new List<TaggedFeatureRef>();
                                 // The point tag is always added before the linear tag.
                                 if (!String.IsNullOrEmpty(activePointSymbology))
-                                    taggedSymbologies.Add(Helper.CreateTaggedFeatureSymbologyRef(activePointSymbology, TagType.Point));
+                                    taggedSymbologies.Add(Helper.CreateTaggedFeatureSymbologyRef(activePointSymbology, TagType.TagPoint));
                                 if (!String.IsNullOrEmpty(activeLinearSymbology))
-                                    taggedSymbologies.Add(Helper.CreateTaggedFeatureSymbologyRef(activeLinearSymbology, TagType.Linear));
+                                    taggedSymbologies.Add(Helper.CreateTaggedFeatureSymbologyRef(activeLinearSymbology, TagType.TagLinear));
                                 surveyAttributes.TaggedFeatureSymbologyRef = taggedSymbologies.ToArray();
                                 featureDef.ApplicationFeatureDefinitions = new ApplicationFeatureDefinitions();
                                 featureDef.ApplicationFeatureDefinitions.Item = surveyAttributes;
@@ -213,8 +214,8 @@ namespace SMDFeatures_To_ORDFeatures
                                 {
                                     var pointSettings = new PointFeatureSymbology();
                                     List<FeatureRef> pointETRefs = new List<FeatureRef>();
-                                    pointETRefs.Add(Helper.CreateElementTemplateRef(activePointET, ContentType.Any,
-                                        FeatureType.Element, ETType.Soft));
+                                    pointETRefs.Add(Helper.CreateElementTemplateRef(activePointET, ContentType.RoadSymbologies,
+                                        FeatureType.Point, ETType.Default));
                                     pointSettings.ElementTemplateRef = pointETRefs.ToArray();
                                     var featureSymDef = new FeatureSymbology();
                                     featureSymDef.name = itemForLoad;
@@ -226,8 +227,8 @@ namespace SMDFeatures_To_ORDFeatures
                                 {
                                     var linearSettings = new LinearFeatureSymbology();
                                     List<FeatureRef> linearETRefs = new List<FeatureRef>();
-                                    linearETRefs.Add(Helper.CreateElementTemplateRef(activeLinearET, ContentType.Any,
-                                        FeatureType.Element, ETType.Soft));
+                                    linearETRefs.Add(Helper.CreateElementTemplateRef(activeLinearET, ContentType.RoadSymbologies,
+                                        FeatureType.Linear, ETType.Default));
                                     linearSettings.ElementTemplateRef = linearETRefs.ToArray();
                                     var featureSymDef = new FeatureSymbology();
                                     featureSymDef.name = itemForLoad;
