@@ -1272,12 +1272,17 @@ namespace Civil_ElementTemplate_Utility
                 ToolsSheet.Cell(1, ColumnIndex).Value = "None";
                 ToolsSheet.Cell(2, ColumnIndex).Value = "IgnoreMaxSlopes";
 
+                // The unit system is stored in the workbook Comments property before the rows are
+                // written, so that WriteElementTemplate scales by it and the reader can undo the
+                // scaling.
+                wb.Properties.Comments = UnitSystem;
+                // The used columns are formatted as text before the rows are written, so that
+                // entries such as "1,1,1" or leading zeros are kept as typed when the sheet is read
+                // back.
+                worksheet.Columns(1, worksheet.ColumnsUsed().Count()).Style.NumberFormat.Format = "@";
                 // Templates are appended starting at row 5, below the header, with an empty root
                 // path.
                 WriteElementTemplates("", ElmTemplateData.ElementTemplates.NodeData, worksheet);
-                // The used area is formatted as text so that entries such as "1,1,1" or leading
-                // zeros are kept as typed when the sheet is read back.
-                worksheet.Range(1, 1, worksheet.RowsUsed().Count(), worksheet.ColumnsUsed().Count()).Style.NumberFormat.Format = "@";
                 // The used-row count equals the last data row only because rows are written
                 // contiguously from row 1.
                 int LastDataRowIndex = worksheet.RowsUsed().Count();
@@ -1316,9 +1321,6 @@ namespace Civil_ElementTemplate_Utility
                     // Adds two characters of padding after auto-fit.
                     Col.Width = Col.Width + 2;
                 }
-                // The unit system is stored in the workbook Comments property so that the reader
-                // can undo the scaling.
-                wb.Properties.Comments = UnitSystem;
                 wb.SaveAs(FileName);
                 // Subtracting the four header rows gives the number of templates written.
                 Program.MainForm.txtStatus.Text += "\r\n" + (LastDataRowIndex - 4).ToString() + " Element Templates written to spreadsheet";

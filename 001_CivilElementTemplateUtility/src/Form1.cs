@@ -45,7 +45,9 @@ namespace Civil_ElementTemplate_Utility
             this.Text = BaseTitle;
 
             // Setting Checked raises rdoSource_CheckedChanged. That sets the option group
-            // visibility and export button states, and refills the path box from _sourceFileXML.
+            // visibility and export button states, and refills the path box from _sourceFileXML,
+            // which first takes the path given on the command line.
+            _sourceFileXML = txtSourceFile.Text;
             rdoSourceXML.Checked = true;
             // Default options, so an XIN load uses DataOption.XINFeatures and an MDB load uses
             // DataOption.MDBItemName until the user changes them.
