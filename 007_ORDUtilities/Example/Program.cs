@@ -1,0 +1,17 @@
+using System;
+using Bentley.DgnPlatformNET;
+using ORD.Utilities;
+
+// Lists the units and the precisions, then finds one of each by its text and by its enum value.
+class Program
+{
+    static void Main()
+    {
+        var units = new UnitDataList();
+        foreach (UnitData u in units) Console.WriteLine("unit: " + u.DisplayValue + " (" + u.DisplaySuffix + ") = " + u.StdUnit);
+        var accuracies = new AccuracyDataList();
+        foreach (AccuracyData a in accuracies) Console.WriteLine("precision: " + a.DisplayValue + " = " + a.StdPrecision);
+        Console.WriteLine("\"Feet\" -> " + units.FindByDisplayValue("Feet").StdUnit + "; MetricMeters -> " + units.FindByStandardUnit(StandardUnit.MetricMeters).DisplayValue);
+        Console.WriteLine("\"0.123\" -> " + accuracies.FindByDisplayValue("0.123").StdPrecision + "; FractionalEighth -> " + accuracies.FindByPrecisionFormat(PrecisionFormat.FractionalEighth).DisplayValue);
+    }
+}
