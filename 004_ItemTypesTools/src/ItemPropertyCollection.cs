@@ -5,6 +5,7 @@ namespace ItemTypesTools
     using System.ComponentModel.Design;
     using System.Security.Permissions;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Drawing.Design;
     using System.Windows.Forms;
     using Bentley.DgnPlatformNET;
@@ -324,6 +325,60 @@ namespace ItemTypesTools
             _area = 0;
             _length = 0;
             _itemProperties = new ItemPropertyCollection("");
+        }
+
+        /// <summary>
+        /// Reads the element's points, with curves stroked to the tolerance, and the named group it
+        /// belongs to. Points that all coincide, such as a cell origin, give a Point, a closed
+        /// element a Polygon and any other a PolyLine. Length runs along the points, Area is the plan
+        /// area a polygon encloses, and Centroid is its area centroid (the mean point otherwise).
+        /// </summary>
+        public ElementData(Element element, double tolerance) : this()
+        {
+            _pointList = element.GetStrokedPoints(tolerance);
+            var distinctCount = _pointList.Distinct().Count();
+            if (distinctCount == 1)
+            {
+                _pointList = new List<DPoint3d> { _pointList[0] };
+                _geometryType = ShapeGeometryType.Point;
+            }
+            else if (distinctCount > 1)
+            {
+                _geometryType = element.IsClosed && distinctCount > 2 ? ShapeGeometryType.Polygon : ShapeGeometryType.PolyLine;
+            }
+
+            double twiceArea = 0, centroidX = 0, centroidY = 0;
+            for (var i = 1; i < _pointList.Count; i++)
+            {
+                var a = _pointList[i - 1];
+                var b = _pointList[i];
+                _length += Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y) + (b.Z - a.Z) * (b.Z - a.Z));
+                var cross = a.X * b.Y - b.X * a.Y;
+                twiceArea += cross;
+                centroidX += (a.X + b.X) * cross;
+                centroidY += (a.Y + b.Y) * cross;
+            }
+            if (_geometryType == ShapeGeometryType.Polygon && twiceArea != 0)
+            {
+                _area = Math.Abs(twiceArea / 2);
+                _centroid = new DPoint3d(centroidX / (3 * twiceArea), centroidY / (3 * twiceArea), _pointList[0].Z);
+            }
+            else if (_pointList.Count > 0)
+            {
+                _centroid = new DPoint3d(_pointList.Average(p => p.X), _pointList.Average(p => p.Y), _pointList.Average(p => p.Z));
+            }
+
+            _groupName = "";
+            _groupDescription = "";
+            foreach (var group in element.DgnModel.GetNamedGroups())
+            {
+                if (group.IsMember(element))
+                {
+                    _groupName = group.Name;
+                    _groupDescription = group.Description;
+                    break;
+                }
+            }
         }
 
         public ElementData Clone()
