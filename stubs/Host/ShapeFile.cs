@@ -47,12 +47,21 @@ namespace Bentley.Services.Core.ShapeFile
 
         protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ShapeFileDataRow(builder); }
 
+        private static bool IsFieldType(Type type)
+        {
+            return type.IsPrimitive || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
+        }
+
         /// <summary>Writes one record per row: a point (the first point), a line or a closed ring.</summary>
         public void Save(string fileName)
         {
             var options = new ShapefileWriterOptions((ShapeType)Enum.Parse(typeof(ShapeType), _type.ToString()));
+            // a column of any other type is kept as its text
             foreach (DataColumn column in Columns)
-                options.AddField(column.ColumnName, column.DataType);
+                if (IsFieldType(column.DataType))
+                    options.AddField(column.ColumnName, column.DataType);
+                else
+                    options.AddCharacterField(column.ColumnName, 254);
             var factory = new GeometryFactory();
             using (var writer = Shapefile.OpenWrite(fileName, options))
             {
@@ -70,7 +79,7 @@ namespace Bentley.Services.Core.ShapeFile
                         writer.Geometry = factory.CreatePolygon(points.ToArray());
                     }
                     foreach (DataColumn column in Columns)
-                        writer.Fields[column.ColumnName].Value = row.IsNull(column) ? null : row[column];
+                        writer.Fields[column.ColumnName].Value = row.IsNull(column) ? null : IsFieldType(column.DataType) ? row[column] : row[column].ToString();
                     writer.Write();
                 }
             }
