@@ -131,7 +131,7 @@ namespace Tests.ItemTypesToolsParts
             Assert.True(Get<Button>(_form, "btnAttachItemTypesToElement").Enabled);
 
             Get<Button>(_form, "btnRemoveAllItemTypes").PerformClick();
-            Assert.Equal(0, props.Count);
+            Assert.Empty(props);
         }
         private void AttachPipeToSelection(params long[] ids)
         {
@@ -225,19 +225,26 @@ namespace Tests.ItemTypesToolsParts
             Assert.Equal("Steel", Value(ElementById(1), "Material"));
             Assert.Equal("S9", Value(ElementById(1), "Code"));
             Assert.Single(new CustomItemHost(ElementById(1), false).CustomItems);
-            Assert.Equal(0, _form.ActiveItemProperties.Count);
+            Assert.Empty(_form.ActiveItemProperties);
         }
 
         [Fact]
         public void RemoveTakesAllItemTypesOffTheElements()
         {
-            AttachPipeToSelection(1, 2);
+            AttachPipeToSelection(1, 2, 3);
 
+            // an active fence comes before the selection set: only what lies inside it is cleared
+            FenceManager.DefineByCorners(new DPoint3d(500090, 4999990, 0), new DPoint3d(500210, 5000110, 0));
             Get<Button>(_form, "btnRemoveItemTypesFromElement").PerformClick();
             DgnElementSetTool.SendDataButton(new DgnButtonEvent(new DPoint3d()));
-
-            Assert.Empty(new CustomItemHost(ElementById(1), false).CustomItems);
             Assert.Empty(new CustomItemHost(ElementById(2), false).CustomItems);
+            Assert.Single(new CustomItemHost(ElementById(1), false).CustomItems);
+
+            FenceManager.ClearFence();
+            Get<Button>(_form, "btnRemoveItemTypesFromElement").PerformClick();
+            DgnElementSetTool.SendDataButton(new DgnButtonEvent(new DPoint3d()));
+            Assert.Empty(new CustomItemHost(ElementById(1), false).CustomItems);
+            Assert.Empty(new CustomItemHost(ElementById(3), false).CustomItems);
         }
 
         [Fact]
