@@ -10,7 +10,7 @@ namespace Bentley.GeoCoordinatesNET
 {
     public struct GeoPoint
     {
-        public double Latitude, Longitude, Elevation;
+        public double Latitude, Longitude;
     }
 
     public class BaseGCS
@@ -54,7 +54,7 @@ namespace Bentley.GeoCoordinatesNET
                 x = xy[0];
                 y = xy[1];
             }
-            point = new GeoPoint { Longitude = x, Latitude = y, Elevation = uors.Z / _uorPerMaster };
+            point = new GeoPoint { Longitude = x, Latitude = y };
             return 0;
         }
     }

@@ -92,13 +92,7 @@ namespace Bentley.DgnPlatformNET
 
     public static class NotificationManager
     {
-        public static string Prompt { get; private set; }
-
-        public static void OutputPrompt(string prompt)
-        {
-            Prompt = prompt;
-            Console.WriteLine(prompt);
-        }
+        public static void OutputPrompt(string prompt) { Console.WriteLine(prompt); }
     }
 
     public class DgnButtonEvent
