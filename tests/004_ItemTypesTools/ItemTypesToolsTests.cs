@@ -176,6 +176,11 @@ namespace Tests.ItemTypesToolsParts
                 .Invoke(_form, new object[] { null, null });
             Assert.Equal("S9", props["Utilities\\Pipe\\Code"].Value);
             Assert.Equal(5.0, Convert.ToDouble(props["Utilities\\Pipe\\Volume"].Value), 6);
+            // a key the table lacks leaves the value as it was
+            props["Utilities\\Pipe\\Material"].Value = "Copper";
+            props.EvaluateExpressions();
+            Assert.Equal("S9", props["Utilities\\Pipe\\Code"].Value);
+            props["Utilities\\Pipe\\Material"].Value = "Steel";
 
             // attaching evaluates against the element's geometry, group and coordinate system
             var line = ElementById(1);
@@ -253,7 +258,12 @@ namespace Tests.ItemTypesToolsParts
             AttachPipeToSelection(1, 2, 3);
             Get<ToolStripMenuItem>(_form, "tsmiExportToSHP").PerformClick();
             var export = _form.OwnedForms.OfType<frmExportSHP>().Single();
+            Application.DoEvents();
             Get<TextBox>(export, "txtExportFolder").Text = _dir;
+            // the mapping file renames attribute columns
+            File.WriteAllLines(Path.Combine(_dir, "map.csv"), new[] { "# source,target", "Material,PIPE_MAT" });
+            Get<CheckBox>(export, "chkUseMappingFile").Checked = true;
+            Get<TextBox>(export, "txtMappingFile").Text = Path.Combine(_dir, "map.csv");
 
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
@@ -266,6 +276,7 @@ namespace Tests.ItemTypesToolsParts
                     Assert.True(File.Exists(Path.Combine(_dir, set + extension)), set + extension);
             var line = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(Path.Combine(_dir, "Pipe_PolyLine.shp")).Single();
             Assert.Equal("North", line.Attributes["Network"]);
+            Assert.Equal("PVC", line.Attributes["PIPE_MAT"]);
             Assert.Equal(50.0, Convert.ToDouble(line.Attributes["Length"]));
             Assert.Equal(2, line.Geometry.NumPoints);
             var shape = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(Path.Combine(_dir, "Pipe_Polygon.shp")).Single();
