@@ -130,7 +130,8 @@ namespace Bentley.DgnPlatformNET
             element.Points = points;
             foreach (var i in x.Elements("Item"))
             {
-                var library = ItemTypeLibrary.FindByName((string)i.Attribute("Library"), file);
+                var name = (string)i.Attribute("Library");
+                var library = ItemTypeLibrary.FindByName(name, file) ?? file.DgnLibs.Select(l => ItemTypeLibrary.FindByName(name, l)).First(l => l != null);
                 var instance = new CustomItemHost(element, false).ApplyCustomItem(library.GetItemTypeByName((string)i.Attribute("ItemType")), true);
                 foreach (var v in i.Elements("Value"))
                     instance[(string)v.Attribute("Name")].StringValue = v.Value;
