@@ -130,9 +130,21 @@ namespace Tests.ItemTypesToolsParts
             Assert.False(Get<Button>(_form, "btnAddItemTypeToList").Enabled);
             Assert.True(Get<Button>(_form, "btnAttachItemTypesToElement").Enabled);
 
+            // removing with a category row selected takes that item type's rows out
+            var grid = Get<PropertyGrid>(_form, "pgrAddedItemTypes");
+            var root = grid.SelectedGridItem;
+            while (root.Parent != null)
+                root = root.Parent;
+            grid.SelectedGridItem = root.GridItems.Cast<GridItem>().Single(g => g.GridItemType == GridItemType.Category);
+            Get<Button>(_form, "btnRemoveItemTypeFromList").PerformClick();
+            Assert.Empty(props);
+            Assert.True(Get<Button>(_form, "btnAddItemTypeToList").Enabled);
+
+            AddPipeToGrid();
             Get<Button>(_form, "btnRemoveAllItemTypes").PerformClick();
             Assert.Empty(props);
         }
+
         private void AttachPipeToSelection(params long[] ids)
         {
             foreach (var id in ids)
