@@ -1194,9 +1194,9 @@ namespace Features_ImportExport_Excel
                                     Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitCategoryEntity cent = new Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitCategoryEntity();
                                     cent.Item = new Bentley_Civil__Model_HydBaseSchemaCLASS_ConduitDefaultsEntity();
                                     // The category entity uses columns prefixed
-                                    // "ConduitCategoryEntity" and is attached only when an Id was
+                                    // "ConduitCategoryEntity_" and is attached only when an Id was
                                     // read.
-                                    ReadFeatureProperties(row, cent.Item, "ConduitCategoryEntity");
+                                    ReadFeatureProperties(row, cent.Item, "ConduitCategoryEntity_");
                                     if (!String.IsNullOrEmpty(cent.Item.Id)) cdef.Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitCategoryEntity = cent;
 
                                     Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitFeatureDefaults cfd = new Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitFeatureDefaults();
