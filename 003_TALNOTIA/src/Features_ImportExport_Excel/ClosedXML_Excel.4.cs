@@ -289,8 +289,8 @@ namespace Features_ImportExport_Excel
 
                                     // Create Symbologies.
                                     List<TaggedFeatureRef> TaggedFeatureSymbologyRef = new List<TaggedFeatureRef>();
-                                    // Column 7 is the alignment line symbology and column 8 the
-                                    // corridor alignment symbology; a blank cell adds no tag, so
+                                    // Column 7 is the linear symbology and column 8 the profile
+                                    // symbology; a blank cell adds no tag, so
                                     // the array can have 0, 1 or 2 entries.
                                     string filepath = ReadPathValue(row.Cell(7));
                                     if (!String.IsNullOrEmpty(filepath))
@@ -433,7 +433,7 @@ namespace Features_ImportExport_Excel
                                     string filepath = (string)((TryToParseCellValue<string>(row.Cell(15).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        // Column 15 defines the top mesh surface.
+                                        // Column 15 is the top mesh feature definition.
                                         featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.TopMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_BottomMeshDisplaySpecified = true;
@@ -441,8 +441,7 @@ namespace Features_ImportExport_Excel
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(17).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        // Column 17 marks the surface used to define the main
-                                        // surface.
+                                        // Column 17 is the bottom mesh feature definition.
                                         featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.Corridor, RelationshipType.BottomMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     cfd.CorridorObjectSettings_ComponentsDisplaySpecified = true;
@@ -582,7 +581,7 @@ namespace Features_ImportExport_Excel
                                     lfd.LinearTemplateObjectSettings_TopMeshDisplaySpecified = true;
                                     lfd.LinearTemplateObjectSettings_TopMeshDisplay = (bool)((TryToParseCellValue<bool>(row.Cell(9).Value)));
                                     // Feature definition references here use the LinearTemplate
-                                    // feature type, unlike the Surface type used on the corridor
+                                    // feature type, unlike the Corridor type used on the corridor
                                     // sheet.
                                     string filepath = (string)((TryToParseCellValue<string>(row.Cell(10).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
@@ -594,7 +593,7 @@ namespace Features_ImportExport_Excel
                                     filepath = (string)((TryToParseCellValue<string>(row.Cell(12).Value)));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
-                                        // Column 12 uses the main-linear-template relationship.
+                                        // Column 12 is the bottom mesh feature definition.
                                         featureDefinitionRef.Add(Helper.CreateFeatureDefinitionRef(filepath, FeatureType.LinearTemplate, RelationshipType.BottomMeshObjectSettings, SchemaType.Geometry));
                                     }
                                     lfd.LinearTemplateObjectSettings_ComponentsDisplaySpecified = true;
@@ -880,8 +879,8 @@ namespace Features_ImportExport_Excel
 
                                     // Create Symbologies.
                                     List<TaggedFeatureRef> TaggedFeatureSymbologyRef = new List<TaggedFeatureRef>();
-                                    // Column 11 is added before column 10, so the survey tag
-                                    // always precedes the line tag in the array.
+                                    // Column 11 is added before column 10, so the point tag
+                                    // always precedes the linear tag in the array.
                                     string filepath = ReadPathValue(row.Cell(11));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
@@ -1097,7 +1096,7 @@ namespace Features_ImportExport_Excel
 
                                     // Create Symbologies.
                                     List<TaggedFeatureRef> TaggedFeatureSymbologyRef = new List<TaggedFeatureRef>();
-                                    // Columns 6, 7 and 8 map to the point, corridor and line tags.
+                                    // Columns 6, 7 and 8 map to the desired, relaxed and unacceptable linear tags.
                                     string filepath = ReadPathValue(row.Cell(6));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {
@@ -1587,8 +1586,8 @@ namespace Features_ImportExport_Excel
                                         string filepath = ReadPathValue(row.Cell(9));
                                         if (!String.IsNullOrEmpty(filepath))
                                         {
-                                            // Column 9 is the hubs symbology and column 10 the
-                                            // alignment line.
+                                            // Column 9 is the point symbology and column 10 the
+                                            // linear.
                                             TaggedFeatureSymbologyRef.Add(Helper.CreateTaggedFeatureSymbologyRef(filepath, TagType.TagPoint));
                                         }
                                         filepath = ReadPathValue(row.Cell(10));
@@ -1761,8 +1760,8 @@ namespace Features_ImportExport_Excel
                                     PointFeatureSymbology pfs = new PointFeatureSymbology();
                                     // Create Annotation Tag Refs.
                                     List<AnnotationGroupReferenceRef> title1 = new List<AnnotationGroupReferenceRef>();
-                                    // Column 4 gives the name-tag annotation group and column 5
-                                    // the value tag; either can be blank.
+                                    // Column 4 gives the plan annotation group and column 5 the
+                                    // profile one; either can be blank.
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(4).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
@@ -1829,8 +1828,8 @@ namespace Features_ImportExport_Excel
                                     LinearFeatureSymbology lfs = new LinearFeatureSymbology();
                                     // Create Annotation Tag Refs.
                                     List<AnnotationGroupReferenceRef> title1 = new List<AnnotationGroupReferenceRef>();
-                                    // Linear sheets use columns 4 and 5 for start and end tags
-                                    // instead of name and value.
+                                    // Linear sheets use columns 4 and 5 for the alignment and 3D
+                                    // annotation groups.
                                     filename = (string)((TryToParseCellValue<string>(row.Cell(4).Value)));
                                     if (!String.IsNullOrEmpty(filename))
                                     {
@@ -1849,8 +1848,7 @@ namespace Features_ImportExport_Excel
 
                                     List<FeatureRef> elementTemplateRef = new List<FeatureRef>();
                                     // Columns 3 and 6 to 11 map to element templates in this
-                                    // order; the point-type templates are reused for linear
-                                    // symbology.
+                                    // order.
                                     filepath = ReadPathValue(row.Cell(3));
                                     if (!String.IsNullOrEmpty(filepath))
                                     {

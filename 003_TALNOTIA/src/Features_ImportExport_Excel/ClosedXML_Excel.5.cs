@@ -151,7 +151,7 @@ namespace Features_ImportExport_Excel
         /// <summary>
         /// The value is trimmed before parsing. Failed parses give false for bool and 0 for int and
         /// decimal, because TryParse overwrites the -1 start values. An unrecognised VolumeOption
-        /// gives Generic, and an unsupported T gives null.
+        /// gives None, and an unsupported T gives null.
         /// </summary>
         private static object TryToParseCellValue<T>(object Source)
         {
