@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Bentley.ContentManagementShuttle;
+using ClosedXML.Excel;
 using Features_ImportExport_Excel;
 using Xunit;
 
@@ -101,10 +102,11 @@ namespace Tests.FeaturesImportExportExcel
         /// The four jobs in Form1's order: load the XML (type, sort), export it to Excel, load the
         /// workbook (type, sort), export that to XML; returns the XML written by the last job.
         /// </summary>
+        static string TempDir() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
         static ContentManagement RoundTrip(ContentManagement source, ContentType expectedType)
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
+            string dir = TempDir();
             var xs = new XmlSerializer(typeof(ContentManagement));
             using (var writer = new StreamWriter(Path.Combine(dir, "Roads.xml"))) xs.Serialize(writer, source);
 
@@ -200,6 +202,42 @@ namespace Tests.FeaturesImportExportExcel
             ContentManagement back = RoundTrip(source, ContentType.RoadSymbologies);
 
             AssertSameContent(((FeatureSymbologies)source.Item).FeatureSymbology, ((FeatureSymbologies)back.Item).FeatureSymbology, l => false);
+        }
+
+        [Fact]
+        public void ExportHidesTheColumnsNamedInColumnHidesBesideTheProgram()
+        {
+            string hides = Path.Combine(Program.GetApplicationPath(), "ColumnHides.csv");
+            File.WriteAllText(hides, "Survey,Zone\r\nSurvey,No such column\r\n");
+            try
+            {
+                string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
+                ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+                using (var workbook = new XLWorkbook(xlsx))
+                {
+                    Assert.True(workbook.Worksheet("Survey").Column(7).IsHidden);
+                    Assert.False(workbook.Worksheet("Survey").Column(8).IsHidden);
+                }
+            }
+            finally
+            {
+                File.Delete(hides);
+            }
+        }
+
+        [Fact]
+        public void WorkbookReferenceWithoutAFolderIsRefused()
+        {
+            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
+            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            using (var workbook = new XLWorkbook(xlsx))
+            {
+                workbook.Worksheet("Alignment").Cell(2, 7).Value = "Centerline";
+                workbook.Save();
+            }
+
+            var error = Assert.Throws<ArgumentException>(() => ClosedXML_Excel.ReadContentFromExcel(xlsx));
+            Assert.Contains("Alignment - Linear Feature Symbology - Centerline", error.Message);
         }
     }
 }

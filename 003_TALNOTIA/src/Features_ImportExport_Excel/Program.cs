@@ -26,7 +26,7 @@ namespace Features_ImportExport_Excel
         public static string GetApplicationPath()
         {
             System.Reflection.AssemblyName _assName = System.Reflection.Assembly.GetExecutingAssembly().GetName();
-            string strPath = _assName.CodeBase.Substring(8);
+            string strPath = new Uri(_assName.CodeBase).LocalPath;
             strPath = System.IO.Path.GetDirectoryName(strPath);
             return strPath;
         }
