@@ -83,6 +83,18 @@ namespace Tests.FeaturesImportExportExcel
                 {
                     Bentley_Civil__Model_Rail_ContentManagementRailBaseTurnoutSettingsBranch__Element = new[] { Settings(new Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings()) }
                 }) } }),
+            D("TurnoutWithoutAnnotation", Settings(new TurnoutFeatureDefinition { ECBaseTurnout_Type = "Simple", ECBaseTurnout_Name = "T300", TaggedFeatureSymbologyRef = new[] { T(@"Sym\Rl3>~Lin", "TagLinear") },
+                Bentley_Civil__Model_Rail_ContentManagementRailBaseTurnoutSettings__Branch = new[] { Settings(new Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutBranchObjectSettings()) } })),
+            D("Aquaplaning", new AquaplaningFeatureDefinition { FlowLineSettingsFormulaOption = 2, FlowLineSettingsFormulaOptionSpecified = true, TaggedFeatureSymbologyRef = new[] { T(@"Sym\Aq>~Srf", "TagSurface"), T(@"Sym\Aql>~Lin", "TagLinear"), T(@"Sym\Low", "TagLowRisk"), T(@"Sym\Acc", "TagAcceptableRisk"), T(@"Sym\High", "TagHighRisk"), T(@"Sym\Un", "TagUnacceptableRisk") } }),
+            D("Cant", new CantFeatureDefinition { AnnotationGroupReferenceRef = new[] { A(@"Ann\Cant", "CantObjectSettings_AnnotationGroup_Plan") }, TaggedFeatureSymbologyRef = new[] { T(@"Sym\Ca>~Lin", "TagLinear") } }),
+            D("SightVisibility", new SightVisibilitySectionFeatureDefinition { TaggedFeatureSymbologyRef = new[] { T(@"Sym\De>~Lin", "TagDesiredLinear"), T(@"Sym\Re>~Lin", "TagRelaxedLinear"), T(@"Sym\Ua>~Lin", "TagUnacceptableLinear") } }),
+            D("Crossing", new CrossingFeatureDefinition { ECBaseTurnout_Type = "Diamond", ECBaseTurnout_Name = "X1", ECBaseTurnout_Description = "Crossing", ECBaseTurnout_BendingMethod = "Curved", ECBaseTurnout_LengthAlong = "30",
+                ECBaseTurnout_MininumBendingRadius = 500m, ECBaseTurnout_MininumBendingRadiusSpecified = true, TaggedFeatureSymbologyRef = new[] { T(@"Sym\Hub>~Pnt", "TagPoint"), T(@"Sym\XL>~Lin", "TagLinear") },
+                Bentley_Civil__Model_Rail_ContentManagementRailBaseTurnoutSettings__Branch = new[] { Settings(new Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutBranchObjectSettings
+                {
+                    Bentley_Civil__Model_Rail_ContentManagementRailBaseTurnoutSettingsBranch__Element = new[] { Settings(new Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings()) }
+                }) } }),
+            D("Pad", new PadFeatureDefinition { TaggedFeatureSymbologyRef = new[] { T(@"Sym\Pad>~Srf", "TagPadExteriorBoundary") }, FeatureDefinitionRef = new[] { R(@"FD\Sw", "PadObjectSettings__SidewalkAreaPad") } }),
         } } };
 
         static ContentManagement Symbologies() => new ContentManagement { version = "10.9", Item = new FeatureSymbologies { FeatureSymbology = new[]

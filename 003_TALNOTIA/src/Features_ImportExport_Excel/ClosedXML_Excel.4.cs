@@ -1335,7 +1335,7 @@ namespace Features_ImportExport_Excel
                                 // Lists.
                                 List<Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutBranchObjectSettings> branchlist = new List<Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutBranchObjectSettings>();
                                 // The turnout sheet is a tree spread across rows: a parent row
-                                // (column 6), branch rows (column 13) and element rows (column
+                                // (column 6 or 7), branch rows (column 13) and element rows (column
                                 // 24). These variables hold the parent, branch and lists that are
                                 // still open.
                                 List<Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings> elementlist = new List<Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings>();
@@ -1356,7 +1356,7 @@ namespace Features_ImportExport_Excel
                                     #endregion
                                     // Read each row into parent, child or element type.
                                     #region PARENT
-                                    if (row.Cell(6).Value.ToString() != "") // Parent definition.
+                                    if (row.Cell(6).Value.ToString() != "" || row.Cell(7).Value.ToString() != "") // Parent definition.
                                     {
                                         // Close off lists.
                                         if (fd != null)
@@ -1391,8 +1391,8 @@ namespace Features_ImportExport_Excel
                                         elementlist = new List<Bentley_Civil__Model_Rail_ContentManagementECBaseTurnoutElementObjectSettings>();
                                         tfd = new TurnoutFeatureDefinition();
                                         tfd.ECBaseTurnout_Type = wstype;
-                                        // On turnout sheets, column 6 is the annotation group that
-                                        // marks the parent row; the name is in column 7.
+                                        // On turnout sheets, column 6 is the annotation group and
+                                        // the name is in column 7; either marks the parent row.
                                         string lastfilepath = (string)((TryToParseCellValue<string>(row.Cell(6).Value)));
                                         if (!String.IsNullOrEmpty(lastfilepath))
                                         {
