@@ -1276,10 +1276,10 @@ namespace Civil_ElementTemplate_Utility
                 // written, so that WriteElementTemplate scales by it and the reader can undo the
                 // scaling.
                 wb.Properties.Comments = UnitSystem;
-                // The used columns are formatted as text before the rows are written, so that
+                // The header columns are formatted as text before the rows are written, so that
                 // entries such as "1,1,1" or leading zeros are kept as typed when the sheet is read
                 // back.
-                worksheet.Columns(1, worksheet.ColumnsUsed().Count()).Style.NumberFormat.Format = "@";
+                worksheet.Columns(1, HeaderEndColumnIndex).Style.NumberFormat.Format = "@";
                 // Templates are appended starting at row 5, below the header, with an empty root
                 // path.
                 WriteElementTemplates("", ElmTemplateData.ElementTemplates.NodeData, worksheet);

@@ -170,6 +170,7 @@ namespace Civil_ElementTemplate_Utility
 			this.rdoMetric.TabStop = true;
 			this.rdoMetric.Text = "Metric";
 			this.rdoMetric.UseVisualStyleBackColor = true;
+			this.rdoMetric.CheckedChanged += new System.EventHandler(this.rdoSystem_CheckedChanged);
 			// 
 			// rdoImperial
 			// 

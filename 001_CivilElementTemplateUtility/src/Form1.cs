@@ -373,9 +373,8 @@ namespace Civil_ElementTemplate_Utility
         }
 
         /// <summary>
-        /// Only rdoImperial is wired to this handler. It runs both when Imperial is checked and
-        /// when it is unchecked by choosing Metric, so Units becomes Metric whenever Imperial is
-        /// not checked.
+        /// Both unit radio buttons are wired to this handler, so choosing either one enables the
+        /// Excel export and sets Units to the checked system.
         /// </summary>
         private void rdoSystem_CheckedChanged(object sender, EventArgs e)
         {

@@ -18,7 +18,8 @@ namespace Tests.CivilElementTemplateUtility
             return file;
         }
 
-        // Two templates: Roads\Kerbs\EP (level "007", colour 5, text height 1) and Roads\CL.
+        // Two templates: Roads\Kerbs\EP (level "007", colour 5, text height 1, low points level "007")
+        // and Roads\CL.
         private static string MakeXml()
         {
             return TempFile("templates.xml",
@@ -27,7 +28,9 @@ namespace Tests.CivilElementTemplateUtility
                 "<Ustn_ElementParams xmlns=\"Ustn_ElementParams.01.00\"><Levels><Level><Value>007</Value></Level></Levels>" +
                 "<Colors><Color><Value>5</Value></Color></Colors>" +
                 "<TextStyleOverrides><TextStyleOverride><TextHeight>1</TextHeight></TextStyleOverride></TextStyleOverrides>" +
-                "</Ustn_ElementParams></ECXAttrData></NodeData></NodeData>" +
+                "</Ustn_ElementParams><DTMElement_TemplateExtender_Class xmlns=\"DTMElement_TemplateExtender_Schema.01.00\">" +
+                "<ContoursDisplayed>true</ContoursDisplayed><LowPoints><LowPoints_Level>007</LowPoints_Level></LowPoints>" +
+                "</DTMElement_TemplateExtender_Class></ECXAttrData></NodeData></NodeData>" +
                 "<NodeData name=\"CL\" allowChildren=\"false\"><ECXAttrData><Ustn_ElementParams xmlns=\"Ustn_ElementParams.01.00\">" +
                 "<Weights><Weight><Value>3</Value></Weight></Weights></Ustn_ElementParams></ECXAttrData></NodeData>" +
                 "</NodeData></ElementTemplates></DgnData>");
@@ -36,8 +39,10 @@ namespace Tests.CivilElementTemplateUtility
         private static void AssertMadeTemplates(ETData data, double tolerance)
         {
             Assert.Equal(2, data.CountElementTemplates());
-            Ustn_ElementParams ep = MDBDataTests.Find(data.ElmTemplates, @"Roads\Kerbs\EP").ECXAttrData.Ustn_ElementParams;
+            ECXAttrData attr = MDBDataTests.Find(data.ElmTemplates, @"Roads\Kerbs\EP").ECXAttrData;
+            Ustn_ElementParams ep = attr.Ustn_ElementParams;
             Assert.Equal("007", ep.Levels[0].Value);
+            Assert.Equal("007", attr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_Level);
             Assert.Equal(ColorDefinitionType.ColorTable, ep.Colors[0].ColorType);
             Assert.Equal("5", ep.Colors[0].ColorName);
             Assert.Equal(1, double.Parse(ep.TextStyleOverrides[0].TextHeight), tolerance);
@@ -51,14 +56,19 @@ namespace Tests.CivilElementTemplateUtility
             AssertMadeTemplates(new ETData(MakeXml(), SourceType.XML, DataOption.None, MDBSourceType.NONE), 0);
         }
 
-        // The unit system is stored before the rows are written (they are scaled by it) and the
-        // text format is set before the values, so "007" stays text.
+        // The unit chosen directly on the form enables the export and sets Program.Units; the unit
+        // system is stored before the rows are written (they are scaled by it) and every header
+        // column is text before the values, so "007" stays text.
         [Theory]
         [InlineData("Imperial", 1e-4)]
         [InlineData("Metric", 0)]
         public void ExportToXlsxLoadsBackTheSameTemplates(string units, double tolerance)
         {
             Program.MainForm = new Form1();
+            typeof(Form1).GetMethod("Form1_Shown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Program.MainForm, new object[] { Program.MainForm, EventArgs.Empty });
+            ((System.Windows.Forms.RadioButton)Program.MainForm.Controls.Find("rdo" + units, true)[0]).Checked = true;
+            Assert.True(Program.MainForm.Controls.Find("btnExportToXLS", true)[0].Enabled);
+            Assert.Equal(units, Program.Units.ToString());
             ETData data = new ETData(MakeXml(), SourceType.XML, DataOption.None, MDBSourceType.NONE);
             string xlsx = TempFile("templates.xlsx");
 
