@@ -256,14 +256,15 @@ namespace Bentley.ContentManagementShuttle
         /// <summary>
         /// Orders by the runtime type name of the Item first, then by featurePath, then by name. At
         /// each level a null value sorts before any non-null value, and two nulls count as equal.
-        /// x, y, ApplicationFeatureDefinitions and its Item must be non-null, or GetType throws.
+        /// x, y and ApplicationFeatureDefinitions must be non-null; a definition without an Item
+        /// sorts by an empty type name.
         /// </summary>
         public int Compare(FeatureDefinition x, FeatureDefinition y)
         {
             // The key is the full type name including namespace, so all definitions of one kind
             // end up next to each other. Renaming or moving a type changes where it sorts.
-            string Type_x = x.ApplicationFeatureDefinitions.Item.GetType().ToString();
-            string Type_y = y.ApplicationFeatureDefinitions.Item.GetType().ToString();
+            string Type_x = x.ApplicationFeatureDefinitions.Item?.GetType().ToString() ?? "";
+            string Type_y = y.ApplicationFeatureDefinitions.Item?.GetType().ToString() ?? "";
             int retval = Type_x.CompareTo(Type_y);
             if (retval == 0)
             {

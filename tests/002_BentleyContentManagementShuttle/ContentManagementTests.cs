@@ -53,9 +53,10 @@ namespace Tests.ContentManagementShuttle
         [Fact]
         public void SortFeaturesOrdersByPathThenName()
         {
+            // A definition without a kind (no Item) sorts by an empty type name, so before the others.
             var item = new SurveyFeatureDefinition();
-            FeatureDefinition[] sorted = Helper.SortFeatures(new[] { Definition("B", "A", item), Definition("A", "Z", item), Definition("A", "B", item) });
-            Assert.Equal(new[] { "AB", "AZ", "BA" }, sorted.Select(d => d.featurePath + d.name));
+            FeatureDefinition[] sorted = Helper.SortFeatures(new[] { Definition("B", "A", item), Definition("A", "Z", item), Definition("C", "Q", null), Definition("A", "B", item) });
+            Assert.Equal(new[] { "CQ", "AB", "AZ", "BA" }, sorted.Select(d => d.featurePath + d.name));
         }
 
         [Fact]
