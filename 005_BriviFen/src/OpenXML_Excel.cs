@@ -102,6 +102,13 @@ namespace BriviFen
                 SetHeaderStyle(wsPointNames.Range(1, 1, 1, 3));
                 wsPointNames.SheetView.FreezeRows(1);
 
+                // text columns are formatted as text before the rows are written, so values such as
+                // "001", "1/2" or "true" are kept as written; the Sorting columns stay numbers
+                wsTemplates.Columns("1,3:6").Style.NumberFormat.Format = "@";
+                wsPoints.Columns("1,3:18").Style.NumberFormat.Format = "@";
+                wsComponents.Columns("1,3:13").Style.NumberFormat.Format = "@";
+                wsPointNames.Columns("2:3").Style.NumberFormat.Format = "@";
+
                 // write line items
                 int ID = 1;
                 int PointID = 0;
@@ -199,8 +206,6 @@ namespace BriviFen
                     }
                 }
 
-                wsPoints.Column(5).CellsUsed().SetDataType(XLDataType.Text);
-
                 // write Point Name List sheet
                 int ListID = 1;
                 foreach (PointListEntry ple in TemplateData.PointList)
@@ -234,6 +239,7 @@ namespace BriviFen
                 if (CompID > 1)
                 {
                     IXLWorksheet wsOptions = wb.Worksheets.Add("Options");
+                    wsOptions.Column(1).Style.NumberFormat.Format = "@";      // text, as the cells it validates
                     wsOptions.Cell(1, 1).Value = "TRUE";
                     wsOptions.Cell(2, 1).Value = "FALSE";
                     IXLRange OptionList = wsOptions.Range(1, 1, 2, 1);

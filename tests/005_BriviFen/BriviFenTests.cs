@@ -18,10 +18,10 @@ namespace Tests.BriviFenJobs
         {
             string template =
                 "<Template name=\"Lane#\" oid=\"{0000000#}\" description=\"Lane #\"><Points>" +
-                "<Point name=\"CL\" style=\"Centerline\"><Constraint type=\"Horizontal\" value=\"0\" /><Constraint type=\"Vertical\" value=\"0\" /></Point>" +
-                "<Point name=\"EOP\" style=\"Edge\"><Constraint type=\"Horizontal\" value=\"12\" /><Constraint type=\"Slope\" value=\"-0.02\" /></Point>" +
+                "<Point name=\"001\" style=\"Centerline\"><Constraint type=\"Horizontal\" value=\"0\" /><Constraint type=\"Vertical\" value=\"0\" /></Point>" +
+                "<Point name=\"EOP\" style=\"Edge\" superelevationFlag=\"true\"><Constraint type=\"Horizontal\" value=\"12\" /><Constraint type=\"Slope\" value=\"-0.02\" /></Point>" +
                 "</Points><Components>" +
-                "<Component name=\"Pave\" type=\"Simple\" material=\"Asphalt\" excludeFromTopBottomMesh=\"false\" isClosed=\"true\" />" +
+                "<Component name=\"Pave\" type=\"Simple\" material=\"Asphalt\" description=\"1/2\" excludeFromTopBottomMesh=\"false\" isClosed=\"true\" />" +
                 "</Components></Template>";
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
@@ -67,6 +67,7 @@ namespace Tests.BriviFenJobs
             using (var wb = new XLWorkbook(xlsx))
             {
                 wb.Worksheet("Templates").Cell(2, 5).Value = "Two lanes";
+                wb.Worksheet("Template Points").Cell(2, 6).Value = "Crown";
                 wb.Worksheet("Template Points").Cell(3, 6).Value = "Edge of pavement";
                 wb.Worksheet("Template Components").Cell(4, 6).Value = "Concrete";
                 wb.Worksheet("Point Name List").Cell(3, 2).Value = "EOP";
@@ -89,6 +90,10 @@ namespace Tests.BriviFenJobs
             Assert.Equal("Edge of pavement", data.Templates["{00000001}"].FindPoint("EOP").FeatureName);
             Assert.Equal("Edge", data.Templates["{00000002}"].FindPoint("EOP").FeatureName);
             Assert.Equal("Concrete", data.Templates["{00000002}"].FindComponent("Pave").FeatureName);
+            // Text the export wrote comes back as written: a point named "001", a flag "true", a description "1/2".
+            Assert.Equal("Crown", data.Templates["{00000001}"].FindPoint("001").FeatureName);
+            Assert.Equal("true", data.Templates["{00000002}"].FindPoint("EOP").SuperFlag);
+            Assert.Equal("1/2", data.Templates["{00000002}"].FindComponent("Pave").Description);
             Assert.Equal("EOP", data.PointList[1].Name);
         }
 
