@@ -286,8 +286,8 @@ namespace BriviFen
                 wb.SaveAs(FileName);
 
                 Program.MainForm.txtStatus.Text += TemplateData.Templates.Count.ToString() + " Templates written to spreadsheet\r\n";
-                Program.MainForm.txtStatus.Text += (PointID - 1).ToString() + " Template Points written to spreadsheet\r\n";
-                Program.MainForm.txtStatus.Text += (CompID - 1).ToString() + " Template Components written to spreadsheet\r\n";
+                Program.MainForm.txtStatus.Text += (PointID - TemplateData.Templates.Count).ToString() + " Template Points written to spreadsheet\r\n";
+                Program.MainForm.txtStatus.Text += (CompID - TemplateData.Templates.Count).ToString() + " Template Components written to spreadsheet\r\n";
                 Program.MainForm.txtStatus.Text += (ListID - 1).ToString() + " Point Names written to spreadsheet\r\n";
             }
             catch (Exception ex)

@@ -58,6 +58,7 @@ namespace Tests.BriviFenJobs
                 Assert.Equal("Asphalt", wb.Worksheet("Template Components").Cell(4, 6).GetString());
                 Assert.Equal("Centerline", wb.Worksheet("Point Name List").Cell(2, 3).GetString());
             }
+            Assert.Contains("4 Template Points written to spreadsheet\r\n2 Template Components written", Program.MainForm.txtStatus.Text);
         }
 
         private static void ExportEditAndMerge(string library)
