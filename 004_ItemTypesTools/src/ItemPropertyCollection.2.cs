@@ -234,13 +234,12 @@ namespace ItemTypesTools
                 }
             }
 
-            // This evaluates every property in the collection, not only the ones just added, and
-            // without element data.
+            // This evaluates only the properties of the item type just added, without element data.
             if (complicatedItemType)
             {
                 //Then the evaluate expressions can differ for each element... because the element will have a different volume. 
                 //This means that the evaluation of the expression must differ. and therefore we must do it now.
-                this.EvaluateExpressions();
+                this.EvaluateExpressions(Subset(NewItemType.Name));
             }
 
             // Sorting after each call keeps the whole list in library, item type and priority
