@@ -152,7 +152,7 @@ namespace ItemTypesTools
             else
             {
                 //Try "default"
-                ExcelFileName = ITPAddIn.AppPath + "\\ItemTypeSupplementInfo.xlsx";
+                ExcelFileName = System.IO.Path.Combine(ITPAddIn.AppPath, "ItemTypeSupplementInfo.xlsx");
                 if (!System.IO.File.Exists(ExcelFileName))
                 {
                     throw new System.Exception("The Configuration variable for the Supplemental Info file is not defined (ITP_SupplementalFile) and the default file was not found in the application folder");

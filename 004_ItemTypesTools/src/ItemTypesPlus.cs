@@ -94,8 +94,7 @@ namespace ItemTypesTools
             string Location = "";
 
             System.Reflection.AssemblyName AssemblyN = System.Reflection.Assembly.GetExecutingAssembly().GetName();
-            Location = AssemblyN.CodeBase;
-            Location = Location.Substring(8);
+            Location = new Uri(AssemblyN.CodeBase).LocalPath;
             AppPath = System.IO.Path.GetDirectoryName(Location);
         }
     }
