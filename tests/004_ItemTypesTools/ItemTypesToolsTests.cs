@@ -38,6 +38,9 @@ namespace Tests.ItemTypesToolsParts
                     new[] { "Utilities", "Pipe", "", "Easting", "Element[START_EASTING(0.0)]", "" },
                     new[] { "Utilities", "Pipe", "", "Latitude", "Element[START_LATITUDE(0.00)]", "" },
                     new[] { "Utilities", "Pipe", "", "Network", "Element[NAMED_GROUP_NAME]", "" },
+                    new[] { "Utilities", "Marker", "", "Northing", "Element[START_NORTHING(0.0)]", "" },
+                    new[] { "Utilities", "Marker", "", "Longitude", "Element[START_LONGITUDE(0.00)]", "" },
+                    new[] { "Utilities", "Marker", "", "Group", "Element[NAMED_GROUP_NAME]", "" },
                     new[] { "Utilities", "Pipe", "Size", "Depth", "Width*2", "" },
                 };
                 for (var r = 0; r < rows.Length; r++)
@@ -72,6 +75,11 @@ namespace Tests.ItemTypesToolsParts
         <Property Name='Depth' Type='Double' />
       </Property>
     </ItemType>
+    <ItemType Name='Marker'>
+      <Property Name='Northing' Type='Double' />
+      <Property Name='Longitude' Type='String' />
+      <Property Name='Group' Type='String' />
+    </ItemType>
   </ItemTypeLibrary>
   <Model Name='Default' UorPerMaster='1000'>
     <Element Id='1' Type='LineString' Points='500000,5000000,0 500030,5000040,0' />
@@ -89,7 +97,7 @@ namespace Tests.ItemTypesToolsParts
 
         public void Dispose()
         {
-            _form.Close();
+            ITPAddIn.ActiveForm.Close();
             Application.DoEvents();
         }
 
@@ -103,10 +111,10 @@ namespace Tests.ItemTypesToolsParts
             return Session.Instance.GetActiveDgnModel().GetGraphicElements().First(e => e.ElementId == id);
         }
 
-        private void AddPipeToGrid()
+        private void AddPipeToGrid(string itemType = "Pipe")
         {
             var tree = Get<TreeView>(_form, "tvwItemTypes");
-            tree.SelectedNode = tree.Nodes["Utilities"].Nodes.Cast<TreeNode>().First(n => n.Text == "Pipe");
+            tree.SelectedNode = tree.Nodes["Utilities"].Nodes.Cast<TreeNode>().First(n => n.Text == itemType);
             Get<Button>(_form, "btnAddItemTypeToList").PerformClick();
         }
 
@@ -157,7 +165,7 @@ namespace Tests.ItemTypesToolsParts
         [Fact]
         public void SupplementWorkbookGivesOptionsAndExpressions()
         {
-            Assert.Equal(8, ItemTypesHelper.ItemTypeSupplementInfo.Count);
+            Assert.Equal(11, ItemTypesHelper.ItemTypeSupplementInfo.Count);
             var depth = ItemTypesHelper.ItemTypeSupplementInfo.Last();
             Assert.Equal(new[] { "Size", "Depth", "Width*2" }, new[] { depth.PropertyName, depth.SubPropertyName, depth.Expression });
 
@@ -168,6 +176,28 @@ namespace Tests.ItemTypesToolsParts
             Assert.Equal(typeof(ItemPropertyOptions), material.Type);
             var code = _form.ActiveItemProperties["Utilities\\Pipe\\Code"];
             Assert.True(code.IsExpression && code.IsReadOnly);
+
+            // without the variable the panel reads the workbook of that name beside the add-in
+            var beside = Path.Combine(Path.GetDirectoryName(new Uri(typeof(ITPAddIn).Assembly.CodeBase).LocalPath), "ItemTypeSupplementInfo.xlsx");
+            File.Copy(Path.Combine(_dir, "supplement.xlsx"), beside, true);
+            var design = Path.Combine(_dir, "design.xml");
+            File.WriteAllText(design, File.ReadAllText(design).Replace("ITP_SupplementalFile", "ITP_Unused"));
+            _form.Close();
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+            closer.Start();
+            try
+            {
+                Session.Instance.OpenDesignFile(design);
+                KeyinCommands.Start("");
+                Application.DoEvents();
+                Assert.Equal(11, ItemTypesHelper.ItemTypeSupplementInfo.Count);
+            }
+            finally
+            {
+                closer.Dispose();
+                File.Delete(beside);
+            }
         }
 
         [Fact]
@@ -267,6 +297,8 @@ namespace Tests.ItemTypesToolsParts
         [Fact]
         public void ExportWritesOneShapefileSetPerItemTypeAndGeometry()
         {
+            // the elements carry two item types, each with element values
+            AddPipeToGrid("Marker");
             AttachPipeToSelection(1, 2, 3);
             Get<ToolStripMenuItem>(_form, "tsmiExportToSHP").PerformClick();
             var export = _form.OwnedForms.OfType<frmExportSHP>().Single();
@@ -295,6 +327,10 @@ namespace Tests.ItemTypesToolsParts
             Assert.Equal(10000.0, shape.Geometry.Area, 6);
             Assert.Equal("P1", shape.Attributes["Code"]);
             Assert.StartsWith("PROJCS[", File.ReadAllText(Path.Combine(_dir, "Pipe_Point.prj")));
+            var marker = NetTopologySuite.IO.Esri.Shapefile.ReadAllFeatures(Path.Combine(_dir, "Marker_PolyLine.shp")).Single();
+            Assert.Equal(5000000.0, Convert.ToDouble(marker.Attributes["Northing"]));
+            Assert.Equal("-123.00", marker.Attributes["Longitude"]);
+            Assert.Equal("North", marker.Attributes["Group"]);
         }
     }
 }
