@@ -206,8 +206,6 @@ namespace BriviFen
                     }
                 }
 
-                wsPoints.Column(5).CellsUsed().SetDataType(XLDataType.Text);
-
                 // write Point Name List sheet
                 int ListID = 1;
                 foreach (PointListEntry ple in TemplateData.PointList)
