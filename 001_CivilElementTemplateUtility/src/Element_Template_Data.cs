@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -96,7 +97,7 @@ namespace Civil_ElementTemplate_Utility
             try
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(DgnData));
-                using (FileStream reader = new FileStream(SourceFileName, System.IO.FileMode.Open))
+                using (FileStream reader = new FileStream(SourceFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     // If deserialization fails, the error is only shown in a message box and not
                     // rethrown. m_elmTemplates may then be null or left as the empty DgnData, and
@@ -327,14 +328,14 @@ namespace Civil_ElementTemplate_Utility
             if (attr != null)
             {
                 ValueOut = 0.0;
-                if (double.TryParse(attr.Value, out ValueOut)) { TextHeight = (ValueOut / ConvertToStudyUnits).ToString(); }
+                if (double.TryParse(attr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ValueOut)) { TextHeight = (ValueOut / ConvertToStudyUnits).ToString(CultureInfo.InvariantCulture); }
             }
 
             attr = XinNode.Attributes["TextWidth"];
             if (attr != null)
             {
                 ValueOut = 0.0;
-                if (double.TryParse(attr.Value, out ValueOut)) { TextWidth = (ValueOut / ConvertToStudyUnits).ToString(); }
+                if (double.TryParse(attr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ValueOut)) { TextWidth = (ValueOut / ConvertToStudyUnits).ToString(CultureInfo.InvariantCulture); }
             }
 
             attr = XinNode.Attributes["FontStyleName"];
@@ -358,22 +359,22 @@ namespace Civil_ElementTemplate_Utility
                 attr = XinNode.Attributes["XScale"];
                 if (attr != null)
                 {
-                    if (double.TryParse(attr.Value, out ValueOut)) { ValueX = ValueOut; }
+                    if (double.TryParse(attr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ValueOut)) { ValueX = ValueOut; }
                 }
 
                 attr = XinNode.Attributes["YScale"];
                 if (attr != null)
                 {
-                    if (double.TryParse(attr.Value, out ValueOut)) { ValueY = ValueOut; }
+                    if (double.TryParse(attr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ValueOut)) { ValueY = ValueOut; }
                 }
 
                 attr = XinNode.Attributes["ZScale"];
                 if (attr != null)
                 {
-                    if (double.TryParse(attr.Value, out ValueOut)) { ValueZ = ValueOut; }
+                    if (double.TryParse(attr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ValueOut)) { ValueZ = ValueOut; }
                 }
 
-                CellScale = ValueX.ToString() + "," + ValueY.ToString() + "," + ValueZ.ToString();
+                CellScale = ValueX.ToString(CultureInfo.InvariantCulture) + "," + ValueY.ToString(CultureInfo.InvariantCulture) + "," + ValueZ.ToString(CultureInfo.InvariantCulture);
             }
 
             attr = XinNode.Attributes["Character"];
