@@ -228,7 +228,7 @@ namespace Civil_ElementTemplate_Utility
             // For example, "C:\\Data\\roads.xin" suggests "roads_Export.xlsx" in "C:\\Data".
             fileDialog.FileName = System.IO.Path.GetFileNameWithoutExtension(txtSourceFile.Text) +
                                                                             "_Export.xlsx";
-            fileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(txtSourceFile.Text);
+            fileDialog.InitialDirectory = txtSourceFile.Text == "" ? "" : System.IO.Path.GetDirectoryName(txtSourceFile.Text);
 
             System.Windows.Forms.DialogResult result = fileDialog.ShowDialog();
 
@@ -337,7 +337,7 @@ namespace Civil_ElementTemplate_Utility
             btnExportToXLS.Enabled = !rdoSourceXLS.Checked;
             btnExportToXML.Enabled = !rdoSourceXML.Checked;
 
-            if ((rdoSourceXML.Checked && !rdoImperial.Checked) || rdoMetric.Checked)
+            if (rdoSourceXML.Checked && !rdoImperial.Checked && !rdoMetric.Checked)
             {
                 btnExportToXLS.Enabled = false;
             }
