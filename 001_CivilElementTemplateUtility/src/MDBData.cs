@@ -93,15 +93,15 @@ namespace Civil_ElementTemplate_Utility {
                             string cellNameStr = "";
                             // When both columns exist, CELL_NAME wins over POINT_CELL_NAME.
                             if (itemRow.Table.Columns.Contains("CELL_NAME")) {
-                                cellNameStr = (string)itemRow["CELL_NAME"];
+                                cellNameStr = itemRow["CELL_NAME"] as string ?? "";
                             }
                             else if (itemRow.Table.Columns.Contains("POINT_CELL_NAME")) {
-                                cellNameStr = (string)itemRow["POINT_CELL_NAME"];
+                                cellNameStr = itemRow["POINT_CELL_NAME"] as string ?? "";
                             }
 
                             string pointSymbolStr = "";
                             if (itemRow.Table.Columns.Contains("POINT_SYMBOL_CHARACTER")) {
-                                pointSymbolStr = (string)itemRow["POINT_SYMBOL_CHARACTER"];
+                                pointSymbolStr = itemRow["POINT_SYMBOL_CHARACTER"] as string ?? "";
                             }
 
                             // One query is run per item. The ID is an integer taken from the
