@@ -1168,26 +1168,26 @@ namespace Features_ImportExport_Excel
                     corridorSheet.Range(2, 11, corridorSheet.RowsUsed().Count(), 11).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     corridorSheet.Range(2, 12, corridorSheet.RowsUsed().Count(), 12).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     corridorSheet.Range(2, 13, corridorSheet.RowsUsed().Count(), 13).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    corridorSheet.Range(2, 15, corridorSheet.RowsUsed().Count(), 15).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    corridorSheet.Range(2, 17, corridorSheet.RowsUsed().Count(), 17).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    corridorSheet.Range(2, 14, corridorSheet.RowsUsed().Count(), 14).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    corridorSheet.Range(2, 16, corridorSheet.RowsUsed().Count(), 16).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     corridorSheet.Range(2, 18, corridorSheet.RowsUsed().Count(), 18).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     corridorSheet.Range(2, 19, corridorSheet.RowsUsed().Count(), 19).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     corridorSheet.Range(2, 20, corridorSheet.RowsUsed().Count(), 20).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    corridorSheet.Range(2, 23, corridorSheet.RowsUsed().Count(), 23).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    corridorSheet.Range(2, 26, corridorSheet.RowsUsed().Count(), 26).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    corridorSheet.Range(2, 21, corridorSheet.RowsUsed().Count(), 21).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    corridorSheet.Range(2, 24, corridorSheet.RowsUsed().Count(), 24).SetDataValidation().List(alwaysNullableBooleanRange, true);
                 }
                 if (linearTemplateSheet.RowsUsed().Count() > 1)
                 {
                     linearTemplateSheet.Range(2, 6, linearTemplateSheet.RowsUsed().Count(), 6).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     linearTemplateSheet.Range(2, 7, linearTemplateSheet.RowsUsed().Count(), 7).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     linearTemplateSheet.Range(2, 8, linearTemplateSheet.RowsUsed().Count(), 8).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    linearTemplateSheet.Range(2, 10, linearTemplateSheet.RowsUsed().Count(), 10).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    linearTemplateSheet.Range(2, 12, linearTemplateSheet.RowsUsed().Count(), 12).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    linearTemplateSheet.Range(2, 9, linearTemplateSheet.RowsUsed().Count(), 9).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    linearTemplateSheet.Range(2, 11, linearTemplateSheet.RowsUsed().Count(), 11).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     linearTemplateSheet.Range(2, 13, linearTemplateSheet.RowsUsed().Count(), 13).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     linearTemplateSheet.Range(2, 14, linearTemplateSheet.RowsUsed().Count(), 14).SetDataValidation().List(alwaysNullableBooleanRange, true);
                     linearTemplateSheet.Range(2, 15, linearTemplateSheet.RowsUsed().Count(), 15).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    linearTemplateSheet.Range(2, 18, linearTemplateSheet.RowsUsed().Count(), 18).SetDataValidation().List(alwaysNullableBooleanRange, true);
-                    linearTemplateSheet.Range(2, 21, linearTemplateSheet.RowsUsed().Count(), 21).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    linearTemplateSheet.Range(2, 16, linearTemplateSheet.RowsUsed().Count(), 16).SetDataValidation().List(alwaysNullableBooleanRange, true);
+                    linearTemplateSheet.Range(2, 19, linearTemplateSheet.RowsUsed().Count(), 19).SetDataValidation().List(alwaysNullableBooleanRange, true);
                 }
                 if (surfaceTemplateSheet.RowsUsed().Count() > 1)
                 {
