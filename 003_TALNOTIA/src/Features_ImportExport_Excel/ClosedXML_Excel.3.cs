@@ -256,7 +256,7 @@ namespace Features_ImportExport_Excel
                         propCurr.SetValue(featDefCurr, (Int32)TryToParseCellValue<Int32>(rowCurr.Cell(columnNumber).Value), null);
 
                     else if (propCurr.PropertyType.Name == "Int64")
-                        propCurr.SetValue(featDefCurr, (int)TryToParseCellValue<int>(rowCurr.Cell(columnNumber).Value.ToString()), null);
+                        propCurr.SetValue(featDefCurr, (long)TryToParseCellValue<long>(rowCurr.Cell(columnNumber).Value.ToString()), null);
 
                     else if (propCurr.PropertyType.Name == "String")
                         propCurr.SetValue(featDefCurr, (string)TryToParseCellValue<string>(rowCurr.Cell(columnNumber).Value), null);

@@ -149,8 +149,8 @@ namespace Features_ImportExport_Excel
         }
 
         /// <summary>
-        /// The value is trimmed before parsing. Failed parses give false for bool and 0 for int and
-        /// decimal, because TryParse overwrites the -1 start values. An unrecognised VolumeOption
+        /// The value is trimmed before parsing. Failed parses give false for bool and 0 for int, long
+        /// and decimal, because TryParse overwrites the -1 start values. An unrecognised VolumeOption
         /// gives None, and an unsupported T gives null.
         /// </summary>
         private static object TryToParseCellValue<T>(object Source)
@@ -177,6 +177,12 @@ namespace Features_ImportExport_Excel
             {
                 int value = -1;
                 int.TryParse(valueStr, out value);
+                return value;
+            }
+            else if (typeof(T) == typeof(long))
+            {
+                long value = -1;
+                long.TryParse(valueStr, out value);
                 return value;
             }
             else if (typeof(T) == typeof(decimal))
