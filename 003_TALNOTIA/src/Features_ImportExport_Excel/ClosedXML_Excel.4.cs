@@ -863,10 +863,11 @@ namespace Features_ImportExport_Excel
                                     string att = (string)((TryToParseCellValue<string>(row.Cell(6).Value)));
                                     // Spaces become underscores so the text matches the enum
                                     // member names, e.g. "Breakline Soft" becomes
-                                    // "Breakline_Soft". A name that is not in the enum, or an
-                                    // empty cell, makes Enum.Parse throw and stops the whole
-                                    // import.
-                                    sfd.PROP_TMAttributeType = (int)(TMAttributeTypeOption)Enum.Parse(typeof(TMAttributeTypeOption),att.Replace(' ','_'));
+                                    // "Breakline_Soft". A name that is not in the enum skips
+                                    // the row; an empty cell leaves the type unspecified.
+                                    TMAttributeTypeOption attType = (TMAttributeTypeOption)(-1);
+                                    if (att != null && !Enum.TryParse(att.Replace(' ','_'), out attType)) continue;
+                                    sfd.PROP_TMAttributeType = (int)attType;
                                     // Written only for values 0 to 14; anything else is parsed but
                                     // left out of the serialized output.
                                     sfd.PROP_TMAttributeTypeSpecified = (sfd.PROP_TMAttributeType > -1 && sfd.PROP_TMAttributeType < 15);
