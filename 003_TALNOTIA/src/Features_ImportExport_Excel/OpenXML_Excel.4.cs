@@ -34,8 +34,8 @@ namespace Features_ImportExport_Excel
             using (XLWorkbook xlWorkbook = new XLWorkbook(fileStream))
             {
                 // The match is case-sensitive and only looks at the prefix. A workbook with no
-                // comment can leave Comments null, and StartsWith would then throw.
-                if (xlWorkbook.Properties.Comments.StartsWith("From Feature Definition") == true)
+                // comment can leave Comments null, which matches neither mode.
+                if (xlWorkbook.Properties.Comments?.StartsWith("From Feature Definition") == true)
                 {
                     ClosedXML.Excel.IXLWorksheet sheetPoint = null;
                     ClosedXML.Excel.IXLWorksheet sheetLinear = null;
@@ -718,9 +718,10 @@ namespace Features_ImportExport_Excel
 
                             // The cell text has each space replaced by an underscore before being
                             // matched to an enum member name. For example, "Some Type" is looked
-                            // up as "Some_Type". Enum.Parse throws on an unknown name or a null
-                            // cell, which aborts the whole import.
-                            settings.PROP_TMAttributeType = (int)Enum.Parse(typeof(TALNOTIA.TMAttributeTypeOption), ((string)TryToParseCellValue<string>(Row.Cell(6).Value)).Replace(' ', '_'));
+                            // up as "Some_Type". Enum.Parse throws on an unknown name, which
+                            // aborts the whole import. A blank cell leaves the type unspecified.
+                            string strAttributeType = (string)TryToParseCellValue<string>(Row.Cell(6).Value);
+                            settings.PROP_TMAttributeType = string.IsNullOrWhiteSpace(strAttributeType) ? -1 : (int)Enum.Parse(typeof(TALNOTIA.TMAttributeTypeOption), strAttributeType.Replace(' ', '_'));
                             // The type counts as specified only for values 0 to 14 inclusive.
                             settings.PROP_TMAttributeTypeSpecified = (settings.PROP_TMAttributeType > -1 && settings.PROP_TMAttributeType < 15);
 
@@ -1252,7 +1253,7 @@ namespace Features_ImportExport_Excel
                     CMData.Item = objectSettings;
 
                 }
-                else if (xlWorkbook.Properties.Comments.StartsWith("From Feature Symbology") == true)
+                else if (xlWorkbook.Properties.Comments?.StartsWith("From Feature Symbology") == true)
                 {
                     ClosedXML.Excel.IXLWorksheet sheetPoint = null;
                     ClosedXML.Excel.IXLWorksheet sheetLinear = null;
