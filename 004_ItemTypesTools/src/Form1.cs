@@ -335,6 +335,11 @@ namespace ItemTypesTools
             {
                 GridItem selectedItem = pgrAddedItemTypes.SelectedGridItem;
 
+                if (selectedItem == null)
+                {
+                    return;
+                }
+
                 // Walk up the tree to the root.
                 GridItem rootItem = selectedItem;
                 // The whole expanded tree is gathered from the root, so Tab moves across
