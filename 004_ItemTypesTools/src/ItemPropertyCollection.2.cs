@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing.Design;
+using System.Globalization;
 using System.Linq;
 
 namespace ItemTypesTools
@@ -274,7 +275,7 @@ namespace ItemTypesTools
             foreach (ItemProperty propCurr in propCol)
             {
                 //if the data type of the property is a  ItemPropertyCollection then we need to evaluate the expressions in those as well. we call evaluate expressions recursively to do this. 
-                if (propCurr.Value.GetType() == typeof(ItemPropertyCollection))
+                if (propCurr.Value is ItemPropertyCollection)
                 {
                     // we call this code and give it new sub itemprop collection
                     EvaluateExpressions((ItemPropertyCollection)propCurr.Value);
@@ -375,7 +376,7 @@ namespace ItemTypesTools
                         {
                             if (propCurrKeyCol.LibraryName == propCurr.LibraryName && propCurrKeyCol.ItemTypeName == propCurr.ItemTypeName)
                             {
-                                var strStuff = propCurrKeyCol.Value.ToString();
+                                var strStuff = propCurrKeyCol.Value?.ToString() ?? "";
                                 if (strStuff != "")
                                 {
                                     var dblStuff = 0d;
@@ -399,7 +400,7 @@ namespace ItemTypesTools
                                 // Replace matches plain text and is case sensitive. A property
                                 // name is therefore also replaced where it appears inside any
                                 // other word of the expression.
-                                strExpressionCurr = strExpressionCurr.Replace(p.Key, p.Value.ToString());
+                                strExpressionCurr = strExpressionCurr.Replace(p.Key, p.Value.ToString(CultureInfo.InvariantCulture));
                             }
                         }
 
