@@ -386,7 +386,7 @@ namespace ItemTypesTools
             // The point list and property collection are shared with the clone, not copied. The
             // export assigns a new ItemProperties to the clone, which leaves the source record's
             // collection in place.
-            return new ElementData { PointList = _pointList, GeometryType = _geometryType, Centroid = _centroid, Area = _area, Length = _length, GroupName = _groupName, ItemProperties = _itemProperties };
+            return new ElementData { PointList = _pointList, GeometryType = _geometryType, Centroid = _centroid, Area = _area, Length = _length, GroupName = _groupName, GroupDescription = _groupDescription, ItemProperties = _itemProperties };
         }
     }
 }
