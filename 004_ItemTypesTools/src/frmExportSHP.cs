@@ -71,6 +71,12 @@ namespace ItemTypesTools
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (String.IsNullOrEmpty(txtExportFolder.Text))
+            {
+                MessageBox.Show("Select a folder for exporting SHP files", "SHP Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // do preliminary check of selection
             if (!Session.Instance.IsSelectionSetActive)
             {
@@ -216,7 +222,11 @@ namespace ItemTypesTools
                     // dropped by the empty catch below and the rest of the row is still written.
                     foreach (ItemProperty prop in kvpair.Value[0].ItemProperties)   // use the first one to define the columns names and data types, assuming the rest would be the same
                     {
-                        shapeData.Columns.Add(new DataColumn(prop.PropertyName, prop.Value.GetType()));
+                        try
+                        {
+                            shapeData.Columns.Add(new DataColumn(prop.PropertyName, prop.Value.GetType()));
+                        }
+                        catch { }
                     }
 
                     int assetId = 0;
