@@ -59,6 +59,7 @@ namespace BriviFen
                 // it off.
                 if (MELMELINData.IsMelmelinMetric(this.txtMelmelinFile.Text))
                 {
+                    chkMetric.Checked = false;
                     chkMetric.Enabled = false;
                 }
                 else
@@ -146,9 +147,9 @@ namespace BriviFen
                 {
                     try
                     {
-                        // The metric flag is read only at save time. A checked box left over from
-                        // an earlier file is cleared from use by disabling, but its Checked value
-                        // is still passed.
+                        // The metric flag is read only at save time. A box left over from an
+                        // earlier file is unchecked when it is disabled, so its Checked value
+                        // is passed as it stands.
                         melmelinData.SaveToExcel(saveFileDialog1.FileName, chkMetric.Checked);
                     }
                     catch (Exception ex)
@@ -204,9 +205,17 @@ namespace BriviFen
                 }
                 if (melmelinData != null)
                 {
-                    // This call sits outside any try block, so an exception thrown during the
-                    // merge is not caught in this handler.
-                    melmelinData.MergeIntoMelmelinFile(txtMelmelinFile.Text);
+                    // An exception thrown during the merge is reported to the user.
+                    try
+                    {
+                        melmelinData.MergeIntoMelmelinFile(txtMelmelinFile.Text);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Error merging into the MELMELIN: " + ex.Message);
+                        this.txtStatus.Clear();
+                        return;
+                    }
                 }
             }
         }
