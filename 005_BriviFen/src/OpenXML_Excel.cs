@@ -293,6 +293,7 @@ namespace BriviFen
             catch (Exception ex)
             {
                 Program.MainForm.txtStatus.Text += "Error creating spreadsheet: " + ex.Message + "\r\n";
+                return false;
             }
             
             return true;
