@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using System.Globalization;
 
 namespace BriviFen {
     static class Program {
@@ -60,7 +61,7 @@ namespace BriviFen {
                                     // Converts the distance by 3.2808399 feet per metre, then
                                     // formats as station notation, e.g. 7500 + 100 * 3.2808399 =
                                     // 7828.08399, printed as "78+28.08".
-                                    SuperData.Add("StationRule: " + (StartStation + double.Parse(subNode.InnerText) * 3.2808399).ToString("#0+00.00"));
+                                    SuperData.Add("StationRule: " + (StartStation + double.Parse(subNode.InnerText, CultureInfo.InvariantCulture) * 3.2808399).ToString("#0+00.00"));
                                 }
                             }
                             // Blank lines bracket each rule so rules stand apart in the output
@@ -73,7 +74,7 @@ namespace BriviFen {
                             foreach(var SubNode in node.ChildNodes) {
                                 XmlNode subNode = (XmlNode)SubNode;
                                 if(subNode.Name == "Distance") {
-                                    SuperData.Add("StationParm: " + (StartStation + double.Parse(subNode.InnerText) * 3.2808399).ToString("#0+00.00"));
+                                    SuperData.Add("StationParm: " + (StartStation + double.Parse(subNode.InnerText, CultureInfo.InvariantCulture) * 3.2808399).ToString("#0+00.00"));
                                 }
                             }
                         } else if(node.Name == "SlopeParameter") {
