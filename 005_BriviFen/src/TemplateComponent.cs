@@ -82,9 +82,9 @@ namespace BriviFen {
         /// Reads columns 5 to 13 of a component row into fields that start as "".
         /// </summary>
         public TemplateComponent(IXLRow ComponentRow) {
-            // CellCount counts only the cells the row uses, so a row whose trailing cells are
-            // blank can be rejected here even though columns 12 and 13 are read below.
-            if(ComponentRow.CellCount() < 11) {
+            // Blank cells read as empty values below, so only a row with no used cells is
+            // rejected here.
+            if(ComponentRow.IsEmpty()) {
                 throw new InvalidDataException("Invalid Component Row, not enough columns");
             }
 
