@@ -81,6 +81,7 @@ namespace StylesheetUpgrade
                     // An existing file with the new name is overwritten.
                     using (StreamWriter sw = new StreamWriter(strNewFileName))
                     {
+                        bool bInStylesheetTag = false;
                         while (!sr.EndOfStream)
                         {
                             string strLineIn = sr.ReadLine();
@@ -90,10 +91,15 @@ namespace StylesheetUpgrade
                             // Save the file as a new stylesheet
                             sw.WriteLine(strLineOut);
 
-                            // The xslShowHelp parameter is written directly after every line that
-                            // starts with <xsl:stylesheet.
+                            // The xslShowHelp parameter is written directly after the line that
+                            // ends the <xsl:stylesheet start tag.
                             if ( strLineOut.StartsWith( "<xsl:stylesheet" ) )
                             {
+                                bInStylesheetTag = true;
+                            }
+                            if ( bInStylesheetTag && strLineOut.Contains( ">" ) )
+                            {
+                                bInStylesheetTag = false;
                                 // Add the xslShowHelp parameter
                                 sw.WriteLine("    <xsl:param name=\"xslShowHelp\" select=\"cif:xslShowHelp\" />");
                             }
