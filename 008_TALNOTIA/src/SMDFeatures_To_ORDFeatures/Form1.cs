@@ -14,8 +14,9 @@ namespace SMDFeatures_To_ORDFeatures
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Holds the list from the last read that returned without throwing. It starts empty, so
-        /// Export refuses to run until an MDB has been read.
+        /// Holds the list from the last read that returned without throwing, or an empty list if
+        /// that read returned a null entry. It starts empty, so Export refuses to run until an MDB
+        /// has been read.
         /// </summary>
         List<ContentManagement> _ActiveORContent = new List<ContentManagement>();
         public Form1()
@@ -89,6 +90,7 @@ namespace SMDFeatures_To_ORDFeatures
                             // A null entry stops the loop and clears any counts already reported.
                             MessageBox.Show("Unknown error reading the MDB File", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             txtStatus.Clear();
+                            _ActiveORContent = new List<ContentManagement>();
                             return;
                         }
                     }
