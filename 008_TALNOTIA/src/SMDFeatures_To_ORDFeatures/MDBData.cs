@@ -100,11 +100,11 @@ namespace SMDFeatures_To_ORDFeatures
                             }
 
                             string pointWorkspaceSymbology = "";
-                            if (row.Table.Columns.Contains("CELL_NAME")) pointWorkspaceSymbology = (string)row["CELL_NAME"];
-                            else if (row.Table.Columns.Contains("POINT_CELL_NAME")) pointWorkspaceSymbology = (string)row["POINT_CELL_NAME"];
+                            if (row.Table.Columns.Contains("CELL_NAME")) pointWorkspaceSymbology = row["CELL_NAME"].ToString();
+                            else if (row.Table.Columns.Contains("POINT_CELL_NAME")) pointWorkspaceSymbology = row["POINT_CELL_NAME"].ToString();
 
                             string pointMultilineSymbology = "";
-                            if (row.Table.Columns.Contains("POINT_SYMBOL_CHARACTER")) pointMultilineSymbology = (string)row["POINT_SYMBOL_CHARACTER"];
+                            if (row.Table.Columns.Contains("POINT_SYMBOL_CHARACTER")) pointMultilineSymbology = row["POINT_SYMBOL_CHARACTER"].ToString();
 
                             // OleDb binds "?" parameters by position, not by name. This one table
                             // is reused by both the linear scan and the point scan.
@@ -159,8 +159,8 @@ namespace SMDFeatures_To_ORDFeatures
                                         {
                                             string description = ((string)value2).ToUpper().Replace(" ", "_");
                                             // Note the 1st two points from the older SMD stored in Internal Cell DB not Relational
-                                            if ((description.StartsWith("POINT_CELL") && row["POINT_CELL_NAME"].ToString() != "") ||
-                                                (description.StartsWith("POINT_SYMBOL") && row["POINT_SYMBOL_CHARACTER"].ToString() != ""))
+                                            if ((description.StartsWith("POINT_CELL") && (row.Table.Columns.Contains("POINT_CELL_NAME") ? row["POINT_CELL_NAME"].ToString() : pointWorkspaceSymbology) != "") ||
+                                                (description.StartsWith("POINT_SYMBOL") && pointMultilineSymbology != ""))
                                             {
                                                 activePointET = parentPath + "\\" + description + "\\" + itemForLoad;
                                                 activePointSymbology = "Point\\" + parentPath + "\\" + itemForLoad; // with Implied Level Symbology Path
