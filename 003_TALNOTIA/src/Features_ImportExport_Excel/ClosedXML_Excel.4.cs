@@ -15,7 +15,7 @@ namespace Features_ImportExport_Excel
         /// <summary>
         /// Builds the content management model from a workbook. The comment property chooses the
         /// mode: "From Feature Definition" builds feature definitions, "From Feature Symbology"
-        /// builds feature symbologies. With any other comment, Item stays unset and only the
+        /// builds feature symbologies. With any other comment, or none, Item stays unset and only the
         /// version is returned.
         /// </summary>
         public static ContentManagement ReadContentFromExcel(string ExcelFileName)
@@ -33,7 +33,7 @@ namespace Features_ImportExport_Excel
                 using (var workbook = new XLWorkbook(filestream))
                 {
                     // Version?
-                    if (workbook.Properties.Comments.Contains(":"))
+                    if (workbook.Properties.Comments?.Contains(":") == true)
                     {
                         // Takes the text between the first and second colon, e.g. "From Feature
                         // Definition:Update 5" gives "Update 5". A trailing colon gives an empty
@@ -42,7 +42,7 @@ namespace Features_ImportExport_Excel
                     }
 
                     // Subtype Content.
-                    if (workbook.Properties.Comments.StartsWith("From Feature Definition"))
+                    if (workbook.Properties.Comments?.StartsWith("From Feature Definition") == true)
                     {
                         // Some specific worksheets.
                         IXLWorksheet wspoints = null;
@@ -1695,7 +1695,7 @@ namespace Features_ImportExport_Excel
                         cmcontent.Item = featdefinition;
                     }
                     // Subtype Style.
-                    else if (workbook.Properties.Comments.StartsWith("From Feature Symbology"))
+                    else if (workbook.Properties.Comments?.StartsWith("From Feature Symbology") == true)
                     {
                         // Some specific worksheets.
                         IXLWorksheet wspoints = null;
