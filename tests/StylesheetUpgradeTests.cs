@@ -17,7 +17,8 @@ namespace Tests
             File.WriteAllLines(source, new[]
             {
                 "<?xml version=\"1.0\"?>",
-                "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\" xmlns:inr=\"http://mycompany.com/mynamespace\">",
+                "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"",
+                "    xmlns:inr=\"http://mycompany.com/mynamespace\">",
                 "<xsl:param name=\"xslNorthingPrecision\" select=\"3\"/>",
                 "<xsl:template match=\"/\">",
                 "<xsl:value-of select=\"inr:northingFormat(1, $xslNorthingPrecision)\"/>",

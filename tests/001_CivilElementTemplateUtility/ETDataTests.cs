@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -69,6 +70,8 @@ namespace Tests.CivilElementTemplateUtility
             ((System.Windows.Forms.RadioButton)Program.MainForm.Controls.Find("rdo" + units, true)[0]).Checked = true;
             Assert.True(Program.MainForm.Controls.Find("btnExportToXLS", true)[0].Enabled);
             Assert.Equal(units, Program.Units.ToString());
+            ((System.Windows.Forms.RadioButton)Program.MainForm.Controls.Find("rdoSourceXIN", true)[0]).Checked = true;
+            Assert.True(Program.MainForm.Controls.Find("btnExportToXLS", true)[0].Enabled);
             ETData data = new ETData(MakeXml(), SourceType.XML, DataOption.None, MDBSourceType.NONE);
             string xlsx = TempFile("templates.xlsx");
 
@@ -92,6 +95,7 @@ namespace Tests.CivilElementTemplateUtility
             AssertMadeTemplates(new ETData(xml, SourceType.XML, DataOption.None, MDBSourceType.NONE), 0);
         }
 
+        // XIN numbers are read the same on a machine whose decimal separator is a comma.
         [Fact]
         public void XinSourceMakesOneTemplatePerContextAndKind()
         {
@@ -101,12 +105,24 @@ namespace Tests.CivilElementTemplateUtility
                 "<InRoads><NamedSymbologyCollection><NamedSymbology ItemName=\"EP\">" +
                 "<PlanLineSymbology><LineSymbology LayerName=\"EP_Level\" ColorValue=\"3\" Weight=\"2\" LineTypeName=\"0\"/></PlanLineSymbology>" +
                 "<DefaultTextSymbology><BaseTextSymbology LayerName=\"EP_Text\" TextHeight=\"3.2808399\"/></DefaultTextSymbology>" +
+                "<DefaultPointSymbology><BasePointSymbology LayerName=\"EP_Cell\" Name=\"EPCELL\" XScale=\"2.5\"/></DefaultPointSymbology>" +
                 "</NamedSymbology><NamedSymbology Description=\"no name\"/></NamedSymbologyCollection></InRoads>");
 
-            ETData data = new ETData(xin, SourceType.XIN, DataOption.XINFeatures, MDBSourceType.NONE);
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            ETData data;
+            try
+            {
+                data = new ETData(xin, SourceType.XIN, DataOption.XINFeatures, MDBSourceType.NONE);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
-            Assert.Equal(2, data.CountElementTemplates());
+            Assert.Equal(3, data.CountElementTemplates());
             Assert.Contains("Named Symbologies obtained: 1", Program.MainForm.txtStatus.Text);
+            Assert.Equal("2.5,1,1", MDBDataTests.Find(data.ElmTemplates, @"roads.xin\Default\Points\EP").ECXAttrData.Ustn_ElementParams.Scales[0].Value);
             Assert.Equal("EP_Level", MDBDataTests.Find(data.ElmTemplates, @"roads.xin\Plan\Lines\EP").ECXAttrData.Ustn_ElementParams.Levels[0].Value);
             Ustn_ElementParams text = MDBDataTests.Find(data.ElmTemplates, @"roads.xin\Default\Text\EP").ECXAttrData.Ustn_ElementParams;
             Assert.Equal("EP_Text", text.Levels[0].Value);

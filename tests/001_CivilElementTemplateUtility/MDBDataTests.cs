@@ -10,7 +10,8 @@ namespace Tests.CivilElementTemplateUtility
     public class MDBDataTests
     {
         // Category Roads (1) > Kerbs (2); linear item EP under Kerbs, point item MH under Roads,
-        // item NOSYM with no symbology row. SMD items say which feature types they define.
+        // item NOSYM with no symbology row and no cell or symbol. SMD items say which feature types
+        // they define.
         internal static string MakeDatabase(string prefix)
         {
             bool smd = prefix == "SMD";
@@ -27,7 +28,7 @@ namespace Tests.CivilElementTemplateUtility
             items.Columns.Add("POINT_SYMBOL_CHARACTER", typeof(string));
             items.Columns.Add("POINT_FEATURE_DEFINED", typeof(bool));
             items.Columns.Add("LINEAR_FEATURE_DEFINED", typeof(bool));
-            items.Rows.Add(5, "NOSYM", null, 1, false, 0, 0, "", "", false, false);
+            items.Rows.Add(5, "NOSYM", null, 1, false, 0, 0, null, null, false, false);
             items.Rows.Add(3, "EP", "Edge Pavement", 2, false, 7, 0, "", "", false, true);
             items.Rows.Add(1, "Roads", null, null, true, 0, 0, "", "", false, false);
             items.Rows.Add(2, "Kerbs", null, 1, true, 0, 0, "", "", false, false);

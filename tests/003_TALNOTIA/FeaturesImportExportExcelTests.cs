@@ -70,7 +70,7 @@ namespace Tests.FeaturesImportExportExcel
             D("SlopeTrace", new SlopeTraceFeatureDefinition { TaggedFeatureSymbologyRef = new[] { T(@"Sym\Tr>~Lin", "TagTrace"), T(@"Sym\Po>~Lin", "TagPond"), T(@"Sym\Lo>~Pnt", "TagLowPoint") } }),
             D("Node", new NodeFeatureDefinition { CrosssectionOffset = 0.5m, CrosssectionOffsetSpecified = true, OrientTopToSurface = true, OrientTopToSurfaceSpecified = true, PROP_CommNetworkType = 3, PROP_CommNetworkTypeSpecified = true,
                 AnnotationGroupReferenceRef = new[] { A(@"Ann\Node", "NodeObjectSettings_AnnotationGroup_Plan") }, TaggedFeatureSymbologyRef = new[] { T(@"Sym\No>~Pnt", "TagPoint") },
-                Bentley_Civil__Model_HydContentManagementSchemaNodeObjectSettings__UserDataExtensions = new[] { new Bentley_Civil__Model_HydBaseSchemaUserDataExtensions { UserDataExtensions_Id = 7, UserDataExtensions_IdSpecified = true, UserDataExtensions_Name = "Owner", UserDataExtensions_DefaultValue = "City" } } }),
+                Bentley_Civil__Model_HydContentManagementSchemaNodeObjectSettings__UserDataExtensions = new[] { new Bentley_Civil__Model_HydBaseSchemaUserDataExtensions { UserDataExtensions_Id = 5000000000, UserDataExtensions_IdSpecified = true, UserDataExtensions_Name = "Owner", UserDataExtensions_DefaultValue = "City" } } }),
             D("Conduit", new ConduitFeatureDefinition { ConduitMaterial = "Concrete", ConduitShapeOption = 2, TaggedFeatureSymbologyRef = new[] { T(@"Sym\Co>~Lin", "TagLinear") },
                 Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitCategoryEntity = new Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitCategoryEntity { Item = new Bentley_Civil__Model_HydBaseSchemaCLASS_ConduitDefaultsEntity { Id = "Pipes", Description = "Round pipes" } },
                 Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitFeatureDefaults = new Bentley_Civil__Model_HydContentManagementSchemaConduitObjectSettings__ConduitFeatureDefaults { Item = new Bentley_Civil__Model_HydBaseSchemaConduitFeatureDefaults { ConduitFeatureDefaults_TypeOption = 1, ConduitFeatureDefaults_Material = "PVC" } },
@@ -235,6 +235,35 @@ namespace Tests.FeaturesImportExportExcel
             {
                 File.Delete(hides);
             }
+        }
+
+        [Fact]
+        public void DisplayFlagsGetTheTrueFalseListAndPathsStayFreeText()
+        {
+            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
+            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            using (var workbook = new XLWorkbook(xlsx))
+                foreach (var (sheet, flags, paths) in new[] { ("Corridor", new[] { 14, 16, 21, 24 }, new[] { 15, 17, 23, 26 }), ("Linear Template", new[] { 9, 11, 16, 19 }, new[] { 10, 12, 18, 21 }) })
+                {
+                    Assert.All(flags, c => Assert.True(workbook.Worksheet(sheet).Cell(2, c).HasDataValidation, sheet + " " + c));
+                    Assert.All(paths, c => Assert.False(workbook.Worksheet(sheet).Cell(2, c).HasDataValidation, sheet + " " + c));
+                }
+        }
+
+        [Fact]
+        public void SurveyRowWithABlankAttributeTypeIsReadWithTheTypeUnspecified()
+        {
+            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
+            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            using (var workbook = new XLWorkbook(xlsx))
+            {
+                workbook.Worksheet("Survey").Cell(2, 6).Value = "";
+                workbook.Save();
+            }
+
+            var survey = ((FeatureDefinitions)ClosedXML_Excel.ReadContentFromExcel(xlsx).Item).FeatureDefinition.Select(d => d.ApplicationFeatureDefinitions.Item).OfType<SurveyFeatureDefinition>().Single();
+            Assert.False(survey.PROP_TMAttributeTypeSpecified);
+            Assert.Equal("EP", survey.PROP_AlphaCode);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Tests.SMDFeatures
     public class SMDFeaturesTests
     {
         // Category Roads (1); linear EP and point MH under it; linear TREE with no parent; linear
-        // GONE whose symbology row is missing.
+        // GONE whose symbology row is missing and which has no cell or symbol.
         static string MakeDatabase()
         {
             DataSet db = new DataSet("Database");
@@ -25,7 +25,7 @@ namespace Tests.SMDFeatures
             items.Rows.Add(2, "EP", "Edge Pavement", 1, false, 0, 0, "", "", false, true, 1, 0);
             items.Rows.Add(3, "MH", "Manhole", 1, false, 0, 0, "MHCELL", "", true, false, 0, -1);
             items.Rows.Add(4, "TREE", "Tree Line", null, false, 0, 0, "", "", false, true, 0, 0);
-            items.Rows.Add(5, "GONE", "No Symbology", 1, false, 0, 0, "", "", false, true, 0, 0);
+            items.Rows.Add(5, "GONE", "No Symbology", 1, false, 0, 0, null, null, false, true, 0, 0);
             DataTable symbology = db.Tables.Add("SMD_LINEAR_LEVEL_SYMBOLOGY");
             symbology.Columns.Add("ITEM_ID", typeof(int));
             symbology.Columns.Add("DATA_DESCRIPTION", typeof(string));
