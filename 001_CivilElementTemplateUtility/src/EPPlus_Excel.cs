@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using ClosedXML.Excel;
@@ -263,12 +264,12 @@ namespace Civil_ElementTemplate_Utility
             string TextStyleOverridesTextHeight = null;
             if(TryParseCellValueToDouble(TemplateRow.Cell(cellIndex).Value, out DoubleVal))
             {
-                TextStyleOverridesTextHeight = (DoubleVal / Scale).ToString();
+                TextStyleOverridesTextHeight = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             string TextStyleOverridesTextWidth = null;
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 1).Value, out DoubleVal))
             {
-                TextStyleOverridesTextWidth = (DoubleVal / Scale).ToString();
+                TextStyleOverridesTextWidth = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             string TextStyleOverridesTextSlant = TemplateRow.Cell(cellIndex + 2).Value.ToString();
             string TextStyleOverridesTextJustification = TemplateRow.Cell(cellIndex + 3).Value.ToString();
@@ -277,12 +278,12 @@ namespace Civil_ElementTemplate_Utility
             string TextStyleOverridesLineSpacing = null;
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 6).Value, out DoubleVal))
             {
-                TextStyleOverridesLineSpacing = (DoubleVal / Scale).ToString();
+                TextStyleOverridesLineSpacing = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             string TextStyleOverridesCharacterSpacing = null;
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 7).Value, out DoubleVal))
             {
-                TextStyleOverridesCharacterSpacing = (DoubleVal / Scale).ToString();
+                TextStyleOverridesCharacterSpacing = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
 
             string TextStyleOverridesUseFractions = TemplateRow.Cell(cellIndex + 8).Value.ToString();
@@ -350,7 +351,7 @@ namespace Civil_ElementTemplate_Utility
                 AreaPatternDeltasX /= Scale;
                 AreaPatternDeltasY /= Scale;
                 ret.Ustn_ElementParams.AreaPatternDeltas = new ElementPatternDeltaCollection();
-                ret.Ustn_ElementParams.AreaPatternDeltas.Add(new PatternDelta { X = AreaPatternDeltasX.ToString(), Y = AreaPatternDeltasY.ToString() });
+                ret.Ustn_ElementParams.AreaPatternDeltas.Add(new PatternDelta { X = AreaPatternDeltasX.ToString(CultureInfo.InvariantCulture), Y = AreaPatternDeltasY.ToString(CultureInfo.InvariantCulture) });
             }
 
             Val = TemplateRow.Cell(cellIndex + 4).Value.ToString();
@@ -378,7 +379,7 @@ namespace Civil_ElementTemplate_Utility
                 AreaPatternDeltasX /= Scale;
                 AreaPatternDeltasY /= Scale;
                 ret.Ustn_ElementParams.PatternDeltas = new ElementPatternDeltaCollection();
-                ret.Ustn_ElementParams.PatternDeltas.Add(new PatternDelta { X = AreaPatternDeltasX.ToString(), Y = AreaPatternDeltasY.ToString() });
+                ret.Ustn_ElementParams.PatternDeltas.Add(new PatternDelta { X = AreaPatternDeltasX.ToString(CultureInfo.InvariantCulture), Y = AreaPatternDeltasY.ToString(CultureInfo.InvariantCulture) });
             }
             string PatternAngles1 = TemplateRow.Cell(cellIndex + 2).Value.ToString();
             string PatternAngles2 = TemplateRow.Cell(cellIndex + 3).Value.ToString();
@@ -437,11 +438,11 @@ namespace Civil_ElementTemplate_Utility
             ret.DTMElement_TemplateExtender_Class.Contour.Contour_SmoothingOptionsString = TemplateRow.Cell(cellIndex + 5).Value.ToString();
             if (TryParseCellValueToDouble (TemplateRow.Cell(cellIndex + 6).Value, out DoubleVal))
             {
-                ret.DTMElement_TemplateExtender_Class.Contour.Contour_MajorInterval = (DoubleVal / Scale).ToString();
+                ret.DTMElement_TemplateExtender_Class.Contour.Contour_MajorInterval = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 7).Value, out DoubleVal))
             {
-                ret.DTMElement_TemplateExtender_Class.Contour.Contour_MinorInterval = (DoubleVal / Scale).ToString();
+                ret.DTMElement_TemplateExtender_Class.Contour.Contour_MinorInterval = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
 
             cellIndex = AlphaIndex("BO");
@@ -456,7 +457,7 @@ namespace Civil_ElementTemplate_Utility
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_DisplayText = TemplateRow.Cell(cellIndex).Value.ToString();
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 1).Value, out DoubleVal))
             {
-                ret.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextInterval = (DoubleVal / Scale).ToString();
+                ret.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextInterval = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextLevel = TemplateRow.Cell(cellIndex + 2).Value.ToString();
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextStyles = TemplateRow.Cell(cellIndex + 3).Value.ToString();
@@ -477,7 +478,7 @@ namespace Civil_ElementTemplate_Utility
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_DisplayText = TemplateRow.Cell(cellIndex).Value.ToString();
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex + 1).Value, out DoubleVal))
             {
-                ret.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextInterval = (DoubleVal/Scale).ToString();
+                ret.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextInterval = (DoubleVal/Scale).ToString(CultureInfo.InvariantCulture);
             }
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextLevel = TemplateRow.Cell(cellIndex + 2).Value.ToString();
             ret.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextStyles = TemplateRow.Cell(cellIndex + 3).Value.ToString();
@@ -573,7 +574,7 @@ namespace Civil_ElementTemplate_Utility
             cellIndex = AlphaIndex("ET");
             if (TryParseCellValueToDouble(TemplateRow.Cell(cellIndex).Value, out DoubleVal))
             {
-                ret.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_MinimumDepth = (DoubleVal / Scale).ToString();
+                ret.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_MinimumDepth = (DoubleVal / Scale).ToString(CultureInfo.InvariantCulture);
             }
             #endregion
 
@@ -1501,11 +1502,11 @@ namespace Civil_ElementTemplate_Utility
             ColumnIndex = AlphaIndex( "AE");
             if ((TemplateCurr.Ustn_ElementParams.TextStyleOverrides != null) && (TemplateCurr.Ustn_ElementParams.TextStyleOverrides.Count > 0))
             {
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].TextHeight, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].TextHeight, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].TextWidth, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].TextWidth, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 1).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
@@ -1513,11 +1514,11 @@ namespace Civil_ElementTemplate_Utility
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 3).Value = TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].TextJustification;
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 4).Value = TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].NodeJustification;
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 5).Value = TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].LineLength;
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].LineSpacing, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].LineSpacing, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 6).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].CharacterSpacing, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.TextStyleOverrides[0].CharacterSpacing, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 7).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
@@ -1542,11 +1543,11 @@ namespace Civil_ElementTemplate_Utility
             ColumnIndex++;
             if ((TemplateCurr.Ustn_ElementParams.AreaPatternDeltas != null) && (TemplateCurr.Ustn_ElementParams.AreaPatternDeltas.Count > 0))
             {
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.AreaPatternDeltas[0].X, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.AreaPatternDeltas[0].X, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.AreaPatternDeltas[0].Y, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.AreaPatternDeltas[0].Y, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 1).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
@@ -1567,11 +1568,11 @@ namespace Civil_ElementTemplate_Utility
             ColumnIndex = AlphaIndex("AW");
             if ((TemplateCurr.Ustn_ElementParams.PatternDeltas != null) && (TemplateCurr.Ustn_ElementParams.PatternDeltas.Count > 0))
             {
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.PatternDeltas[0].X, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.PatternDeltas[0].X, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
-                if (double.TryParse (TemplateCurr.Ustn_ElementParams.PatternDeltas[0].Y, out DoubleVal))
+                if (double.TryParse (TemplateCurr.Ustn_ElementParams.PatternDeltas[0].Y, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
                 {
                     TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 1).Value = (DoubleVal * Scale).ToString("#0.0000");
                 }
@@ -1618,11 +1619,11 @@ namespace Civil_ElementTemplate_Utility
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 3).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_ContourLabelPrecision;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 4).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_SplineSmoothingFactor;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 5).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_SmoothingOptionsString;
-            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_MajorInterval, out DoubleVal))
+            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_MajorInterval, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
             {
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 6).Value = (DoubleVal * Scale).ToString("#0.0000");
             }
-            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_MinorInterval, out DoubleVal))
+            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.Contour_MinorInterval, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
             {
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 7).Value = (DoubleVal * Scale).ToString("#0.0000");
             }
@@ -1638,7 +1639,7 @@ namespace Civil_ElementTemplate_Utility
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 5).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_LineWeight.WeightName;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 6).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_Transparency;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 7).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_DisplayText;
-            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextInterval, out DoubleVal))
+            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMajor.ContourMajor_TextInterval, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
             {
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 8).Value = (DoubleVal * Scale).ToString("#0.0000");
             }
@@ -1659,7 +1660,7 @@ namespace Civil_ElementTemplate_Utility
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 5).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_LineWeight.WeightName;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 6).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_Transparency;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 7).Value = TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_DisplayText;
-            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextInterval, out DoubleVal))
+            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.Contour.ContourMinor.ContourMinor_TextInterval, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
             {
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 8).Value = (DoubleVal * Scale).ToString("#0.0000");
             }
@@ -1731,7 +1732,7 @@ namespace Civil_ElementTemplate_Utility
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 12).Value = TemplateCurr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_TextStyle;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 13).Value = TemplateCurr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_PrefixText;
             TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 14).Value = TemplateCurr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_SuffixText;
-            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_MinimumDepth, out DoubleVal))
+            if (double.TryParse (TemplateCurr.DTMElement_TemplateExtender_Class.LowPoints.LowPoints_MinimumDepth, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out DoubleVal))
             {
                 // Minimum depth goes in ET, 15 columns after EE.
                 TemplatesWorksheet.Cell(RowsUsed, ColumnIndex + 15).Value = (DoubleVal * Scale).ToString("#0.0000");

@@ -19,6 +19,22 @@ namespace Tests.CivilElementTemplateUtility
             return file;
         }
 
+        // Runs a job on a machine whose decimal separator is a comma; the files it writes stay
+        // culture-neutral.
+        private static T OnCommaLocale<T>(Func<T> job)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                return job();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
         // Two templates: Roads\Kerbs\EP (level "007", colour 5, text height 1, low points level "007")
         // and Roads\CL.
         private static string MakeXml()
@@ -59,7 +75,8 @@ namespace Tests.CivilElementTemplateUtility
 
         // The unit chosen directly on the form enables the export and sets Program.Units; the unit
         // system is stored before the rows are written (they are scaled by it) and every header
-        // column is text before the values, so "007" stays text.
+        // column is text before the values, so "007" stays text. The lengths read back are the
+        // same on a comma locale.
         [Theory]
         [InlineData("Imperial", 1e-4)]
         [InlineData("Metric", 0)]
@@ -75,10 +92,14 @@ namespace Tests.CivilElementTemplateUtility
             ETData data = new ETData(MakeXml(), SourceType.XML, DataOption.None, MDBSourceType.NONE);
             string xlsx = TempFile("templates.xlsx");
 
-            data.SaveToExcelSpreadsheet(xlsx, units);
+            ETData loaded = OnCommaLocale(() =>
+            {
+                data.SaveToExcelSpreadsheet(xlsx, units);
+                return new ETData(xlsx, SourceType.XLS, DataOption.None, MDBSourceType.NONE);
+            });
 
             Assert.Contains("2 Element Templates written to spreadsheet", Program.MainForm.txtStatus.Text);
-            AssertMadeTemplates(new ETData(xlsx, SourceType.XLS, DataOption.None, MDBSourceType.NONE), tolerance);
+            AssertMadeTemplates(loaded, tolerance);
         }
 
         [Fact]
@@ -95,7 +116,6 @@ namespace Tests.CivilElementTemplateUtility
             AssertMadeTemplates(new ETData(xml, SourceType.XML, DataOption.None, MDBSourceType.NONE), 0);
         }
 
-        // XIN numbers are read the same on a machine whose decimal separator is a comma.
         [Fact]
         public void XinSourceMakesOneTemplatePerContextAndKind()
         {
@@ -108,17 +128,7 @@ namespace Tests.CivilElementTemplateUtility
                 "<DefaultPointSymbology><BasePointSymbology LayerName=\"EP_Cell\" Name=\"EPCELL\" XScale=\"2.5\"/></DefaultPointSymbology>" +
                 "</NamedSymbology><NamedSymbology Description=\"no name\"/></NamedSymbologyCollection></InRoads>");
 
-            CultureInfo culture = CultureInfo.CurrentCulture;
-            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            ETData data;
-            try
-            {
-                data = new ETData(xin, SourceType.XIN, DataOption.XINFeatures, MDBSourceType.NONE);
-            }
-            finally
-            {
-                CultureInfo.CurrentCulture = culture;
-            }
+            ETData data = OnCommaLocale(() => new ETData(xin, SourceType.XIN, DataOption.XINFeatures, MDBSourceType.NONE));
 
             Assert.Equal(3, data.CountElementTemplates());
             Assert.Contains("Named Symbologies obtained: 1", Program.MainForm.txtStatus.Text);
