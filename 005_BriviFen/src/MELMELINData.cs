@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
+using System.Globalization;
 
 namespace BriviFen
 {
@@ -628,10 +629,10 @@ namespace BriviFen
                                                         // was. When either side does not parse as a double,
                                                         // the attribute is left alone and no update is
                                                         // counted.
-                                                        if(double.TryParse(tmpPntAttribute.Value, out db))
+                                                        if(double.TryParse(tmpPntAttribute.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out db))
                                                         {
                                                             double db2 = 0.0;
-                                                            if(double.TryParse(pnt.HorzConstraintRange, out db2))
+                                                            if(double.TryParse(pnt.HorzConstraintRange, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out db2))
                                                             {
                                                                 if(db != db2)
                                                                 {
@@ -677,10 +678,10 @@ namespace BriviFen
                                                                 // count as a change. Example: "1.50" in the file
                                                                 // against "1.5" in the spreadsheet leaves the file
                                                                 // text unchanged.
-                                                                if(double.TryParse(valAttr.Value, out tVal))
+                                                                if(double.TryParse(valAttr.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out tVal))
                                                                 {
                                                                     double pVal = 0.0;
-                                                                    if(double.TryParse(pnt.Constraints[ctr].Value, out pVal))
+                                                                    if(double.TryParse(pnt.Constraints[ctr].Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out pVal))
                                                                     {
                                                                         if(tVal != pVal)
                                                                         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ClosedXML.Excel;
+using System.Globalization;
 
 namespace BriviFen
 {
@@ -146,8 +147,8 @@ namespace BriviFen
                         if (ConvertToMetric && !string.IsNullOrEmpty(tp.HorzConstraintRange))
                         {
                             double hcr = 0;
-                            if (double.TryParse(tp.HorzConstraintRange, out hcr))
-                                wsPoints.Cell(PointID, 12).Value = (hcr / 3.28083333).ToString();
+                            if (double.TryParse(tp.HorzConstraintRange, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out hcr))
+                                wsPoints.Cell(PointID, 12).Value = (hcr / 3.28083333).ToString(CultureInfo.InvariantCulture);
                             else
                                 wsPoints.Cell(PointID, 12).Value = tp.HorzConstraintRange;
                         }
@@ -159,8 +160,8 @@ namespace BriviFen
                             tp.Constraints[0].Type.ToUpper() != "PERPENDICULARDISTANCE")
                         {
                             double c1v = 0;
-                            if (double.TryParse(tp.Constraints[0].Value, out c1v))
-                                wsPoints.Cell(PointID, 14).Value = (c1v / 3.28083333).ToString();
+                            if (double.TryParse(tp.Constraints[0].Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out c1v))
+                                wsPoints.Cell(PointID, 14).Value = (c1v / 3.28083333).ToString(CultureInfo.InvariantCulture);
                             else
                                 wsPoints.Cell(PointID, 14).Value = tp.Constraints[0].Value;
                         }
@@ -171,8 +172,8 @@ namespace BriviFen
                         if (ConvertToMetric && !string.IsNullOrEmpty(tp.Constraints[1].Type) && (tp.Constraints[1].Type.ToUpper() != "SLOPE") )
                         {
                             double c2v = 0;
-                            if (double.TryParse(tp.Constraints[1].Value, out c2v))
-                                wsPoints.Cell(PointID, 17).Value = (c2v / 3.28083333).ToString();
+                            if (double.TryParse(tp.Constraints[1].Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out c2v))
+                                wsPoints.Cell(PointID, 17).Value = (c2v / 3.28083333).ToString(CultureInfo.InvariantCulture);
                             else
                                 wsPoints.Cell(PointID, 17).Value = tp.Constraints[1].Value;
                         }
