@@ -286,7 +286,7 @@ namespace Civil_ElementTemplate_Utility
 
             fileDialog.FileName = System.IO.Path.GetFileNameWithoutExtension(txtSourceFile.Text) +
                                                                             "_Export.xml";
-            fileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(txtSourceFile.Text);
+            fileDialog.InitialDirectory = txtSourceFile.Text == "" ? "" : System.IO.Path.GetDirectoryName(txtSourceFile.Text);
             
            System.Windows.Forms.DialogResult result = fileDialog.ShowDialog();
 
