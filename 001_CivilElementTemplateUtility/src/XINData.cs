@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Xml.Serialization;
-using DgrnElementTemplatesCollection = Civil_ElementTemplate_Utility;
 
 namespace Civil_ElementTemplate_Utility
 {
@@ -19,7 +18,7 @@ namespace Civil_ElementTemplate_Utility
         /// parse failure. Errors in individual symbologies are written to the main form's status
         /// box instead of being thrown.
         /// </summary>
-        public static DgrnElementTemplatesCollection.DgnData ExtractElementTemplates(string XINFileName)
+        public static DgnData ExtractElementTemplates(string XINFileName)
         {
             //Convert xml File to Civil Element Templates
             if (!File.Exists(XINFileName))
@@ -28,7 +27,7 @@ namespace Civil_ElementTemplate_Utility
                 // FileNotFoundException rather than being rewrapped as a FileLoadException.
                 throw new System.IO.FileNotFoundException("XIN File not found: " + XINFileName);
             }
-            DgrnElementTemplatesCollection.DgnData currDGN = new DgrnElementTemplatesCollection.DgnData();
+            DgnData currDGN = new DgnData();
             NamedSymbologyCollection namedSymbologies = new NamedSymbologyCollection();
             XmlReaderSettings settings = new XmlReaderSettings();
             // Fragment conformance lets the reader accept top-level content that is not a single
@@ -294,7 +293,7 @@ namespace Civil_ElementTemplate_Utility
             ECXAttrData currentID = new ECXAttrData();
 
             //Set Level for Element
-            currentID.Ustn_ElementParams.Levels = new List<DgrnElementTemplatesCollection.Level>();
+            currentID.Ustn_ElementParams.Levels = new List<Level>();
             
             //Use Symbol Layer if it's a point symbol
             if (isPointSymbols)
@@ -302,7 +301,7 @@ namespace Civil_ElementTemplate_Utility
                 // Symbol templates take their level from SymbolLayerName, and all other templates
                 // take it from LayerName, so the same Symbology yields two templates on different
                 // levels.
-                currentID.Ustn_ElementParams.Levels.Add(new DgrnElementTemplatesCollection.Level()
+                currentID.Ustn_ElementParams.Levels.Add(new Level()
                     {                        
                         Value = symbCurr.SymbolLayerName
                     }
@@ -311,7 +310,7 @@ namespace Civil_ElementTemplate_Utility
 
             else
             {
-                currentID.Ustn_ElementParams.Levels.Add(new DgrnElementTemplatesCollection.Level()
+                currentID.Ustn_ElementParams.Levels.Add(new Level()
                     {                        
                         Value = symbCurr.LayerName
                     }
@@ -319,27 +318,27 @@ namespace Civil_ElementTemplate_Utility
             }
             
             //Set Color of Element
-            currentID.Ustn_ElementParams.Colors = new List<DgrnElementTemplatesCollection.Color>();
+            currentID.Ustn_ElementParams.Colors = new List<Color>();
             // ColorValue is passed through unchanged as a color table entry name. It is not
             // converted to RGB here.
-            currentID.Ustn_ElementParams.Colors.Add(new DgrnElementTemplatesCollection.Color()
+            currentID.Ustn_ElementParams.Colors.Add(new Color()
                 {
                     ColorName = symbCurr.ColorValue,
-                    ColorType = DgrnElementTemplatesCollection.ColorDefinitionType.ColorTable
+                    ColorType = ColorDefinitionType.ColorTable
                 }
             );
 
             //Set Line Style of Element
-            currentID.Ustn_ElementParams.LineStyles = new List<DgrnElementTemplatesCollection.LineStyle>();
-            currentID.Ustn_ElementParams.LineStyles.Add(new DgrnElementTemplatesCollection.LineStyle()
+            currentID.Ustn_ElementParams.LineStyles = new List<LineStyle>();
+            currentID.Ustn_ElementParams.LineStyles.Add(new LineStyle()
                 {
                     StyleName = symbCurr.LineTypeName
                 }
             );
 
             //Set Weight of Element
-            currentID.Ustn_ElementParams.Weights = new List<DgrnElementTemplatesCollection.Weight>();
-            currentID.Ustn_ElementParams.Weights.Add(new DgrnElementTemplatesCollection.Weight()
+            currentID.Ustn_ElementParams.Weights = new List<Weight>();
+            currentID.Ustn_ElementParams.Weights.Add(new Weight()
                 {
                     Value = symbCurr.Weight
                 }
@@ -351,7 +350,7 @@ namespace Civil_ElementTemplate_Utility
                 //Set Symbol of Element
                 currentID.Ustn_ElementParams.ActivePoints = new ElementActivePointCollection();
                 // The active point is set from Symbol, and Type is given as the fixed string "1".
-                currentID.Ustn_ElementParams.ActivePoints.Add(new DgrnElementTemplatesCollection.ActivePoint()
+                currentID.Ustn_ElementParams.ActivePoints.Add(new ActivePoint()
                     {
                         Type = "1",
                         Value = symbCurr.Symbol
@@ -362,7 +361,7 @@ namespace Civil_ElementTemplate_Utility
                 currentID.Ustn_ElementParams.TextStyleOverrides = new ElementTextStyleOverrideCollection();
                 // Height, width and font come straight from the symbology strings without any unit
                 // conversion.
-                currentID.Ustn_ElementParams.TextStyleOverrides.Add(new DgrnElementTemplatesCollection.TextStyleOverride()
+                currentID.Ustn_ElementParams.TextStyleOverrides.Add(new TextStyleOverride()
                     {
                         TextHeight = symbCurr.TextHeight,
                         TextWidth = symbCurr.TextWidth,
@@ -381,7 +380,7 @@ namespace Civil_ElementTemplate_Utility
                 {
                     //Set Cell Name of Cell Element Templates
                     currentID.Ustn_ElementParams.CellNames = new ElementCellNameCollection();
-                    currentID.Ustn_ElementParams.CellNames.Add(new DgrnElementTemplatesCollection.CellName()
+                    currentID.Ustn_ElementParams.CellNames.Add(new CellName()
                         {
                             Value = symbCurr.CellName
                         }
@@ -392,7 +391,7 @@ namespace Civil_ElementTemplate_Utility
                 if (!String.IsNullOrEmpty(symbCurr.CellScale))
                 {
                     currentID.Ustn_ElementParams.Scales = new ElementScaleCollection();
-                    currentID.Ustn_ElementParams.Scales.Add(new DgrnElementTemplatesCollection.Scale()
+                    currentID.Ustn_ElementParams.Scales.Add(new Scale()
                         {
                             Value = symbCurr.CellScale
                         }
@@ -407,7 +406,7 @@ namespace Civil_ElementTemplate_Utility
                 // Symbol templates always get a TextStyles entry, even when TextStyleName is empty
                 // or null. Other templates get one only when a name is present.
                 currentID.Ustn_ElementParams.TextStyles = new ElementTextStyleCollection();
-                currentID.Ustn_ElementParams.TextStyles.Add(new DgrnElementTemplatesCollection.TextStyle()
+                currentID.Ustn_ElementParams.TextStyles.Add(new TextStyle()
                     {
                         Value = symbCurr.TextStyleName
                     }
