@@ -180,9 +180,8 @@ namespace ItemTypesTools
 
                 // store the elements into dictionary based on their item type name and geometry type
                 Dictionary<string, List<ElementData>> dataDict = new Dictionary<string, List<ElementData>>();
-                foreach (ElementData data in elementDatas)
+                foreach (ElementData currData in elementDatas)
                 {
-                    ElementData currData = (ElementData)data;
                     if (currData.ItemProperties.Count > 0)  // this should always be true
                     {
                         // Groups records by item type and geometry kind, and the key also names
@@ -230,10 +229,8 @@ namespace ItemTypesTools
                     }
 
                     int assetId = 0;
-                    foreach (ElementData data in kvpair.Value)
+                    foreach (ElementData currData in kvpair.Value)
                     {
-                        ElementData currData = (ElementData)data;
-
                         if (currData.PointList.Count == 0)
                             continue;
                         
