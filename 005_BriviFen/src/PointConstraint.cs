@@ -32,19 +32,19 @@ namespace BriviFen {
             Type = "";
             XmlAttribute Att = ConstraintNode.Attributes["type"];
             if(Att != null) {
-                Type = (string)Att.Value;
+                Type = Att.Value;
             }
 
             Value = "";
             Att = ConstraintNode.Attributes["value"];
             if(Att != null) {
-                Value = (string)Att.Value;
+                Value = Att.Value;
             }
 
             ParaLabel = "";
             Att = ConstraintNode.Attributes["parametricLabel"];
             if(Att != null) {
-                ParaLabel = (string)Att.Value;
+                ParaLabel = Att.Value;
             }
 
             if(string.IsNullOrEmpty(Type) || string.IsNullOrEmpty(Value)) {

@@ -48,7 +48,7 @@ namespace BriviFen {
                 throw new InvalidDataException("Invalid Template Node");
             }
 
-            Name = (string)Att.Value;
+            Name = Att.Value;
 
             Att = TemplateNode.Attributes["oid"];
             if(Att != null) {
@@ -57,12 +57,12 @@ namespace BriviFen {
 
             Att = TemplateNode.Attributes["description"];
             if(Att != null) {
-                Description = (string)Att.Value;
+                Description = Att.Value;
             }
 
             Att = TemplateNode.Attributes["propertiesLink"];
             if(Att != null) {
-                PropertiesLink = (string)Att.Value;
+                PropertiesLink = Att.Value;
             }
 
             Path = TemplatePath;

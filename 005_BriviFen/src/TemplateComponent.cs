@@ -33,16 +33,16 @@ namespace BriviFen {
                 throw new InvalidDataException("Invalid Template Component Node");
             }
 
-            Name = (string)Att.Value;
+            Name = Att.Value;
 
             Att = ComponentNode.Attributes["material"];
             if(Att != null) {
-                FeatureName = (string)Att.Value;
+                FeatureName = Att.Value;
             }
 
             Att = ComponentNode.Attributes["materialPath"];
             if(Att != null) {
-                FeaturePath = (string)Att.Value;
+                FeaturePath = Att.Value;
             }
 
             Att = ComponentNode.Attributes["nameOverride"];
@@ -54,27 +54,27 @@ namespace BriviFen {
 
             Att = ComponentNode.Attributes["description"];
             if(Att != null) {
-                Description = (string)Att.Value;
+                Description = Att.Value;
             }
 
             Att = ComponentNode.Attributes["parentComponent"];
             if(Att != null) {
-                ParentComponentName = (string)Att.Value;
+                ParentComponentName = Att.Value;
             }
 
             Att = ComponentNode.Attributes["excludeFromTopBottomMesh"];
             if(Att != null) {
-                ExcludeFromMesh = (string)Att.Value;
+                ExcludeFromMesh = Att.Value;
             }
 
             Att = ComponentNode.Attributes["type"];
             if(Att != null) {
-                Type = (string)Att.Value;
+                Type = Att.Value;
             }
 
             Att = ComponentNode.Attributes["isClosed"];
             if(Att != null) {
-                CloseShape = (string)Att.Value;
+                CloseShape = Att.Value;
             }
         }
 

@@ -38,7 +38,7 @@ namespace BriviFen {
                 throw new InvalidDataException("Invalid Template Point Node");
             }
 
-            Name = (string)Att.Value;
+            Name = Att.Value;
 
             Att = PointNode.Attributes["style"];
             if(Att != null) {
@@ -59,32 +59,32 @@ namespace BriviFen {
 
             Att = PointNode.Attributes["superelevationFlag"];
             if(Att != null) {
-                SuperFlag = (string)Att.Value;
+                SuperFlag = Att.Value;
             }
 
             Att = PointNode.Attributes["includeInSubgrade"];
             if(Att != null) {
-                UseAlternateSurface = (string)Att.Value;
+                UseAlternateSurface = Att.Value;
             }
 
             Att = PointNode.Attributes["subgradeName"];
             if(Att != null) {
-                AlternateSurfaceName = (string)Att.Value;
+                AlternateSurfaceName = Att.Value;
             }
 
             Att = PointNode.Attributes["styleConstraintName"];
             if(Att != null) {
-                HorzConstraintName = (string)Att.Value;
+                HorzConstraintName = Att.Value;
             }
 
             Att = PointNode.Attributes["styleConstraintRange"];
             if(Att != null) {
-                HorzConstraintRange = (string)Att.Value;
+                HorzConstraintRange = Att.Value;
             }
 
             Att = PointNode.Attributes["styleConstraintMode"];
             if(Att != null) {
-                HorzConstraintMode = (string)Att.Value;
+                HorzConstraintMode = Att.Value;
             }
 
             Constraints = new List<PointConstraint>();
