@@ -110,12 +110,20 @@ namespace Tests.FeaturesImportExportExcel
             S("Solid", new SolidFeatureSymbology { ElementTemplateRef = Refs("SolidGeometryAspect", "DefaultElementTemplate", "TopElementTemplateHolder", "BottomElementTemplateHolder") }),
         } } };
 
+        static string TempDir() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        /// <summary>Exports the test definitions to a new workbook, as Export to Excel does; returns its path.</summary>
+        static string ExportDefinitions()
+        {
+            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
+            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            return xlsx;
+        }
+
         /// <summary>
         /// The four jobs in Form1's order: load the XML (type, sort), export it to Excel, load the
         /// workbook (type, sort), export that to XML; returns the XML written by the last job.
         /// </summary>
-        static string TempDir() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-
         static ContentManagement RoundTrip(ContentManagement source, ContentType expectedType)
         {
             string dir = TempDir();
@@ -223,8 +231,7 @@ namespace Tests.FeaturesImportExportExcel
             File.WriteAllText(hides, "Survey,Zone\r\nSurvey,No such column\r\n");
             try
             {
-                string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
-                ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+                string xlsx = ExportDefinitions();
                 using (var workbook = new XLWorkbook(xlsx))
                 {
                     Assert.True(workbook.Worksheet("Survey").Column(7).IsHidden);
@@ -240,8 +247,7 @@ namespace Tests.FeaturesImportExportExcel
         [Fact]
         public void DisplayFlagsGetTheTrueFalseListAndPathsStayFreeText()
         {
-            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
-            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            string xlsx = ExportDefinitions();
             using (var workbook = new XLWorkbook(xlsx))
                 foreach (var (sheet, flags, paths) in new[] { ("Corridor", new[] { 14, 16, 21, 24 }, new[] { 15, 17, 23, 26 }), ("Linear Template", new[] { 9, 11, 16, 19 }, new[] { 10, 12, 18, 21 }) })
                 {
@@ -253,8 +259,7 @@ namespace Tests.FeaturesImportExportExcel
         [Fact]
         public void SurveyRowWithABlankAttributeTypeIsReadWithTheTypeUnspecified()
         {
-            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
-            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            string xlsx = ExportDefinitions();
             using (var workbook = new XLWorkbook(xlsx))
             {
                 workbook.Worksheet("Survey").Cell(2, 6).Value = "";
@@ -269,8 +274,7 @@ namespace Tests.FeaturesImportExportExcel
         [Fact]
         public void WorkbookReferenceWithoutAFolderIsRefused()
         {
-            string xlsx = Path.Combine(TempDir(), "Roads_Export.xlsx");
-            ClosedXML_Excel.SaveContentToExcel(xlsx, Definitions());
+            string xlsx = ExportDefinitions();
             using (var workbook = new XLWorkbook(xlsx))
             {
                 workbook.Worksheet("Alignment").Cell(2, 7).Value = "Centerline";
